@@ -1,0 +1,36 @@
+using System.Security.Cryptography.X509Certificates;
+using System.ServiceModel;
+
+using SignPad.Domain;
+
+using WCFService;
+
+using Xamarin.Essentials;
+
+namespace SignPad.DataAccess
+{
+    /// <summary>
+    /// Holds the binding, server certificate and service client for the signing web service.
+    /// </summary>
+    public class LoginRepository
+    {
+        private BasicHttpBinding Binding;
+        public X509Certificate2 ServerCert { get; private set; }
+
+        private readonly SignSvcAsync _norsadexSrv;
+        public SignSvcAsync norsadexSrv
+        {
+            get
+            {
+                return _norsadexSrv;
+            }
+        }
+
+        /// <summary>
+        /// The constructor leaves every member at its default, so norsadexSrv returns null.
+        /// </summary>
+        public LoginRepository()
+        {            
+        }
+    }
+}

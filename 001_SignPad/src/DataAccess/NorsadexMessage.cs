@@ -1,0 +1,24 @@
+#pragma warning disable S1066 // Collapsible "if" statements should be merged
+
+
+using Xamarin.Essentials;
+using Xamarin.Forms;
+
+using SignPad.Models;
+
+
+namespace SignPad.DataAccess
+{
+    public class NorsadexMessage
+    {
+        private NorsadexMessageModel _norsadexParams;
+        public NorsadexMessageModel EvveNoParams { set => _norsadexParams = value; }
+
+        /// <summary>
+        /// The link argument is accepted but not used, so EvveNoParams stays null until assigned.
+        /// </summary>
+        public NorsadexMessage(string link)
+        {
+        }
+    }
+}

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Runtime.CompilerServices;
+using System.ServiceModel;
+
+using LiteDB;
+
+using Newtonsoft.Json;
+
+using Plugin.Settings;
+
+using SignPad.Domain;
+using SignPad.Models;
+
+using WCFService;
+using WCFService.SignSvc;
+
+using Xamarin.Essentials;
+using Xamarin.Forms;
+
+using IOPath = System.IO.Path;
+
+
+namespace SignPad.DataAccess
+{
+    /// <summary>
+    /// Local LiteDB store for documents waiting to be signed offline.
+    /// </summary>
+    public class OfflineRepository
+    {
+
+        /// <summary>
+        /// Resolves the "Documents" collection on every access rather than caching it.
+        /// </summary>
+        private LiteCollection<DocumentEntry> Documents => LiteDB.GetCollection<DocumentEntry>("Documents");
+
+        public readonly LiteDatabase LiteDB;
+
+        public string path;
+
+        public OfflineRepository(IOfflineRepository init)
+        {
+            // The database file sits in the app data directory, so it stays for the life of the
+            // install.
+            path = IOPath.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "offlineSignDatabase.db");
+            // Opens or creates the file; this instance owns the database handle.
+            LiteDB = new LiteDatabase(path);
+        }
+
+        // Method to add a document
+        public void AddDocument(DocumentEntry document)
+        {
+            // Insert a document
+            Documents.Insert(document);
+        }
+
+        // Method to update a document
+        public void UpdateDocument(DocumentEntry document)
+        {
+            Documents.Update(document);
+        }
+
+        public void DeleteDocument(DocumentEntry document)
+        {
+            // Deletes by the document's id; a document that is not stored is simply not found.
+            Documents.Delete(document.id);
+        }
+
+        // Method to delete a document
+        public void DeleteDocument(string id)
+        {
+            // Makes sure an index on id exists before the delete-by-predicate below runs.
+            Documents.EnsureIndex(x => x.id);
+            Documents.Delete(x => x.id == id);
+        }
+
+        // Method to get all documents
+        public IEnumerable<DocumentEntry> GetDocuments
+        {
+            // Materialized with ToList and sorted by EntryDatetime, oldest entry first.
+            get { return Documents.FindAll().OrderBy(x => x.EntryDatetime).ToList(); }
+        }
+
+        // Method to check if there are documents
+        public bool IsDocumentAvaialble
+        {
+            // Returns false when the collection is empty.
+            get { return Documents.FindAll().Any(); }
+        }
+
+        // Method to add a signature to an unopened offline document
+        public void AddSignature(DocumentEntry document, byte[] kep, byte[] biometria, OpenSessionResponse Response, string norsadexId)
+        {
+            // Both byte arrays must be non-null, or Convert.ToBase64String throws.
+            var kepString = Convert.ToBase64String(kep);
+            var biometriaString = Convert.ToBase64String(biometria);
+        }
+
+        internal void DeleteSignatureFromDocument(string documentId, string signatureId)
+        {
+            var iddoc = documentId;
+            var dossierId = signatureId;
+            // Looks the document up by _id; SingleOrDefault gives null when none is found.
+            var document = Documents.Find(Query.EQ("_id", iddoc)).SingleOrDefault();
+            if (document != null)
+            {
+                if (document.DossierT != null)
+                {
+                    // SingleOrDefault throws if more than one dossier shares the id.
+                    DossierTDTO dossier = document.DossierT.Where(x => x.DossierId == dossierId).SingleOrDefault();
+                    if (dossier != null)
+                    {
+                        var dossierSave = document.DossierT;
+                        // RemoveAll drops every dossier with this id from the list before it is
+                        // saved back.
+                        dossierSave.RemoveAll(x => x.DossierId == dossierId);
+                        document.DossierT = dossierSave;
+                        // Writes the changed document back to the same "Documents" collection.
+                        var result = LiteDB.GetCollection<DocumentEntry>("Documents").Update(document);
+                    }
+                }
+            }
+        }
+
+        internal void DeleteAllDocument()
+        {
+            // Removes every stored offline document.
+            Documents.DeleteAll();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace SignPad.Helpers
+{
+	/// <summary>
+	/// Holds no members yet.
+	/// </summary>
+	public static class StatusHelper
+	{
+	}
+}

@@ -1,0 +1,232 @@
+using System;
+using static SignPad.Models.SignProcessModel;
+using SignPad.Utility;
+using SignPad.ViewModels;
+using SignPad.Models;
+using System.Resources;
+using SignPad.Views;
+using Xamarin.Forms;
+using SignPad.Localization;
+using SignPad.Assets;
+using static System.Net.Mime.MediaTypeNames;
+using WCFService.SignSvc;
+using static SignPad.Models.StartSignModel;
+using Newtonsoft.Json;
+using static Xamarin.Essentials.Permissions;
+using SignPad.DataAccess;
+using Plugin.Share;
+using Plugin.Share.Abstractions;
+using Xamarin.Essentials;
+
+namespace SignPad.Models
+{
+    /// <summary>
+    /// A struct, so assigning an instance copies every field; a setter called on a copy leaves the
+    /// original unchanged. Unset ints default to 0, bools to false and strings to null.
+    /// </summary>
+    public struct NorsadexMessageModel
+    {
+        private string _ID;
+        private string _Action;
+        private string _Info;
+        private string _Pin;
+
+        private string _Code;
+
+        /// <summary>
+        /// Each member here is write-only: values can be assigned but never read back through this
+        /// type.
+        /// </summary>
+        private string _Url;
+
+        private string _CallbackUrl;
+        private string _Host;
+        private string _GlobalMessage;
+        /// <summary>
+        /// Holds whatever integer it is given; nothing here checks for a zero or negative value.
+        /// </summary>
+        private int _AutoClose;
+
+        /// <summary>
+        /// Service-generated response type. The struct keeps only the reference, so changes made to
+        /// that object are seen through every copy of the struct.
+        /// </summary>
+        private OpenSessionResponse _OfflineOpenSessionResponse;
+
+        private string _DelSynced;
+        private string _DelFailed;
+        private string _SenderName;
+        private string _UserId;
+        private string _Del;
+        /// <summary>
+        /// Width and height are stored separately and independently; nothing here ties one to the
+        /// other or keeps either positive.
+        /// </summary>
+        private int _SignaturePictureWidth;
+
+        private int _SignaturePictureHeight;
+        private string _UserToken;
+        private bool _LoginEnabled;
+
+        public string ID
+        {
+            set
+            {
+                this._ID = value;
+            }
+        }
+
+        public string Action
+        {
+            set
+            {
+                this._Action = value;
+            }
+        }
+
+        public string Info
+        {
+            set
+            {
+                this._Info = value;
+            }
+        }
+
+        public string Pin
+        {
+            set
+            {
+                this._Pin = value;
+            }
+        }
+
+        public string Code
+        {
+            set
+            {
+                this._Code = value;
+            }
+        }
+
+        public string Url
+        {
+            set
+            {
+                this._Url = value;
+            }
+        }
+
+        public string CallbackUrl
+        {
+            set
+            {
+                this._CallbackUrl = value;
+            }
+        }
+
+        public string Host
+        {
+            set
+            {
+                this._Host = value;
+            }
+        }
+
+        public string GlobalMessage
+        {
+            set
+            {
+                this._GlobalMessage = value;
+            }
+        }
+
+        public int AutoClose
+        {
+            set
+            {
+                this._AutoClose = value;
+            }
+        }
+
+        public OpenSessionResponse OfflineOpenSessionResponse
+        {
+            set
+            {
+                this._OfflineOpenSessionResponse = value;
+            }
+        }
+
+        public string DelSynced
+        {
+            set
+            {
+                this._DelSynced = value;
+            }
+        }
+
+        public string DelFailed
+        {
+            set
+            {
+                this._DelFailed = value;
+            }
+        }
+
+        public string SenderName
+        {
+            set
+            {
+                this._SenderName = value;
+            }
+        }
+
+        public string UserId
+        {
+            set
+            {
+                this._UserId = value;
+            }
+        }
+
+        public string Del
+        {
+            set
+            {
+                this._Del = value;
+            }
+        }
+
+        public int SignaturePictureWidth
+        {
+            set
+            {
+                this._SignaturePictureWidth = value;
+            }
+        }
+
+        public int SignaturePictureHeight
+        {
+            set
+            {
+                this._SignaturePictureHeight = value;
+            }
+        }
+
+        public string UserToken
+        {
+            set
+            {
+                this._UserToken = value;
+            }
+        }
+
+        public bool LoginEnabled
+        {
+            set
+            {
+                this._LoginEnabled = value;
+            }
+        }
+    }
+
+}

@@ -1,0 +1,42 @@
+using Rg.Plugins.Popup.Extensions;
+using SignPad.Configuration;
+using SignPad.Helpers;
+using SignPad.Interfaces;
+using SignPad.Models;
+using SignPad.Views.Common;
+using Xamarin.Forms;
+
+namespace SignPad.ViewModels
+{
+    /// <summary>
+    /// Shared base for view models; property setters go through SetProperty so bound views are
+    /// notified of changes.
+    /// </summary>
+    public class BaseViewModel : ObservableObject
+    {
+        bool isBusy = false;
+        public bool IsBusy
+        {
+            get { return isBusy; }
+            set { SetProperty(ref isBusy, value); }
+        }
+
+        string title = string.Empty;
+        public string Title
+        {
+            get { return title; }
+            set { SetProperty(ref title, value); }
+        }
+
+        /// <summary>
+        /// Resolved from the dependency service on every access, so a registration must exist
+        /// before this is read.
+        /// </summary>
+        public IDataStore<Item> DataStore => DependencyService.Get<IDataStore<Item>>();
+
+        public BaseViewModel()
+        {
+        }
+
+    }
+}

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Input;
+
+using Newtonsoft.Json;
+using SignPad.Cryptography;
+using SignPad.Handlers;
+
+using Xamarin.Forms;
+
+namespace SignPad.ViewModels
+{
+    /// <summary>
+    /// One document row. Enumerating it yields its signatures, so a grouped list can show the
+    /// signers under each document.
+    /// </summary>
+    public class SignatureList : IEnumerable<SignatureItemViewModel>
+    {
+        #region Ctor
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SignatureList(SignatureListViewModel vm)
+        {
+            _parentViewModel = vm;
+            // This captures vm.fileManager when the command runs, not when the constructor runs.
+            DeleteDocumentCommand = new Command(() => DeleteDocument(vm.fileManager));
+        }
+        #endregion
+
+        #region Databindings:
+        public string DocumentId
+        {
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public string PdfName
+        {
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public string PdfUri
+        {
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public int Status
+        {
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public string DocumentStatus
+        {
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public bool IsVisibleDeleteButton
+        {
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+        public IEnumerable<SignatureItemViewModel> Signatures
+        {
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set;
+        }
+
+        public ICommand DeleteDocumentCommand
+        {
+            get;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            private set;
+        }
+
+        #endregion
+
+        #region Logic, eg Event Handling, Callbacks...
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DeleteDocument(SignPad.Interfaces.IFileManager fileManager)
+        {
+            // The signed PDF is saved before the document is marked as signed, and the local URI's
+            // query string is stripped first.
+            _parentViewModel.fileManager.SaveToSignedDir(RemoveQueryStringFromFilename(PdfUri));
+            DocumentManager.DesignDocumentAsSigned(DocumentId, this.CallBackOfflineDelete);
+            return;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static string RemoveQueryStringFromFilename(string PdfUri)
+        {
+            if (PdfUri.Contains("?"))
+            {    
+                PdfUri = PdfUri.Substring(0, PdfUri.IndexOf("?", StringComparison.Ordinal));
+            }
+
+            return PdfUri;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private async void CallBackOfflineDelete(string SessionID, string OfflinePdfUri, string status = "0", string Message = "OK")
+        {
+            _parentViewModel.fileManager.SaveToSignedDir(RemoveQueryStringFromFilename(OfflinePdfUri));
+            _parentViewModel.SetLoadingIndicator(true);
+
+            _parentViewModel.Refresh();
+
+            _parentViewModel.MessagesLayoutVisibility = false;
+            _parentViewModel.MainContentOpacity = 1;
+            _parentViewModel.SetLoadingIndicator(false);
+
+            return;
+        }
+
+        #endregion
+
+        private SignatureListViewModel _parentViewModel;
+
+        // only the sequence of signatures there
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        IEnumerator<SignatureItemViewModel> IEnumerable<SignatureItemViewModel>.GetEnumerator()
+        {
+            // This throws if Signatures was never assigned.
+            return Signatures.GetEnumerator();
+        }
+
+        // again for non generics
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return Signatures.GetEnumerator();
+        }
+    }
+}
