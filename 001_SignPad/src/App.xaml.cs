@@ -10,16 +10,11 @@ using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Pages;
 using SignPad.Configuration;
 using SignPad.DataAccess;
-using SignPad.Events;
-using SignPad.Exceptions;
 using SignPad.Interfaces;
 using SignPad.Models;
 using SignPad.PlugInImplementations;
 using SignPad.SimpleLogger.Abstractions;
-using SignPad.Views.Common;
 using SignPad.Views.MainPage;
-using SignPad.Views.Signing;
-using SignPad.Views.UserViews;
 using WCFService.SignSvc;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -35,7 +30,7 @@ namespace SignPad
         
         public readonly ICrossCommands Commands;
         
-        public static readonly DataRepository Repository;
+        public static readonly DataRepository Repository = new DataRepository();
         //File List variables
         public static int SyncFileCount { set; private get; }
         public static int maxSyncFileCount { set; private get; } = 12;
@@ -45,15 +40,22 @@ namespace SignPad
         public static ConfigurationInfo _Config;
         public static IFileManager _fm;
         public static OfflineRepository OfflineDb = new OfflineRepository();
-        public static ConfigurationInfo Config { set; private get; }
-        public static IFileManager fm { set; private get; }
+        public static ConfigurationInfo Config { set; get; }
+        public static IFileManager fm { set; private get; } = DependencyService.Get<IFileManager>();
         private static bool _InProgress;
-        public static bool InProgress { set; private get; }
+        public static bool InProgress { set; get; }
         public static CallbackService CallbackService;
         public static NorsadexMessage NorsadexMessage;
         public static Dictionary<string, string> SignatureURIList = new Dictionary<string, string>();
         public static SiteFactory restAPI = new SiteFactory();
         public static string CurrentSignatureID = "";
+        // Set when the app runs as the USIGN signing client (PIN signatures).
+        public static bool USIGN;
+        public static bool paynfc;
+        // The document whose sign button was tapped in USIGN mode.
+        public static ViewModels.SignatureList SelectedDocument;
+        // In-app purchases and the currency they bought.
+        public static Logic.Payment SUBSCRIPTION = new Logic.Payment();
 
 
         private static string _LoginToken;
@@ -118,7 +120,20 @@ namespace SignPad
             internal set => _LastTabletHeight = value;
         }
 
-        public static Views.MainPage.LandingPage CurrentLandingPage { set; private get; }
+        public static Views.MainPage.LandingPage CurrentLandingPage { set; get; }
+
+        // The user's identity alias, the sign package bought and the basket of the shop.
+        public static string Alias;
+        public static SignPackages? signPackage;
+        public static List<SignatureDocument> openSignatureDocuments = new List<SignatureDocument>();
+        public static int BasketAmount;
+        public static bool BasketIsOpen;
+        public static bool ShowDemoWatermark => Config?.DemoMode == true;
+        public static bool requestSent;
+
+        public static bool IsLogged() => !string.IsNullOrEmpty(LoginToken) && !string.IsNullOrEmpty(LoggedInHost);
+
+        public static bool IsOnline() => DependencyService.Get<IOfflineInformation>().IsOnline;
 
 
 

@@ -3,7 +3,6 @@
 using System.Net;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using Syncfusion.Pdf;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Newtonsoft.Json;

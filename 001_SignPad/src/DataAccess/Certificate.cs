@@ -15,6 +15,7 @@ namespace SignPad.DataAccess
 
         public string Name
         {
+            get { return name; }
             set { name = value; }
         }
 
@@ -67,6 +68,7 @@ namespace SignPad.DataAccess
 
         public string CertificateTypeID
         {
+            get { return certificateTypeID; }
             set { certificateTypeID = value; }
         }
 

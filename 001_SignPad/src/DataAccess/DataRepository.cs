@@ -37,6 +37,11 @@ namespace SignPad.DataAccess
          
         }
 
+        public void logMessage(string message)
+        {
+            App.Log?.Error(message);
+        }
+
         #region BIOMETRIC NEW SERVICES
         private void RegisterServer_OpenRegisterSessionCompleted(OpenRegisterSessionResponse response, string sessionId)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+using SignPad.Models;
 using Xamarin.Forms;
 
 namespace SignPad.DataAccess
@@ -113,7 +114,7 @@ namespace SignPad.DataAccess
             // LoginRepository.SignClientCertificateType, or null when the list is null, has no
             // match, or the match has no name. Duplicates of that type are ignored after the
             // first.
-            get => _CertificateList?.Where(a => a.CertificateTypeID == LoginRepository.SignClientCertificateType)?.FirstOrDefault()?.CertificateName;
+            get => _CertificateList?.Where(a => a.CertificateTypeID == LoginRepository.SignClientCertificateType)?.FirstOrDefault()?.Name;
         }
 
         public string TimeStampCertificateName
@@ -121,7 +122,7 @@ namespace SignPad.DataAccess
             // Same lookup as APICertificateName but for
             // LoginRepository.TimestampClientCertificateType; null when the list is null or no
             // certificate of that type exists.
-            get => _CertificateList?.Where(a => a.CertificateTypeID == LoginRepository.TimestampClientCertificateType)?.FirstOrDefault()?.CertificateName;
+            get => _CertificateList?.Where(a => a.CertificateTypeID == LoginRepository.TimestampClientCertificateType)?.FirstOrDefault()?.Name;
         }
 
         /// <summary>

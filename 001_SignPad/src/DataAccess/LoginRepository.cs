@@ -1,7 +1,6 @@
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 
-using SignPad.Domain;
 
 using WCFService;
 
@@ -14,6 +13,9 @@ namespace SignPad.DataAccess
     /// </summary>
     public class LoginRepository
     {
+        public const string SignClientCertificateType = "SIGNCLIENT";
+        public const string TimestampClientCertificateType = "TIMESTAMPCLIENT";
+
         private BasicHttpBinding Binding;
         public X509Certificate2 ServerCert { get; private set; }
 

@@ -1,3 +1,4 @@
+using SignPad.Models;
 using Xamarin.Forms;
 
 namespace SignPad.DataAccess

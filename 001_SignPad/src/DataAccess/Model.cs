@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using SignPad.Models;
 using WCFService.SignSvc;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;

@@ -12,13 +12,22 @@ namespace SignPad.DataAccess
     public class NorsadexMessage
     {
         private NorsadexMessageModel _norsadexParams;
-        public NorsadexMessageModel EvveNoParams { set => _norsadexParams = value; }
+        public NorsadexMessageModel EvveNoParams { get => _norsadexParams; set => _norsadexParams = value; }
+
+        public string NorsadexXmlMessage { get; set; }
+
+        public NorsadexMessage()
+        {
+        }
 
         /// <summary>
         /// The link argument is accepted but not used, so EvveNoParams stays null until assigned.
         /// </summary>
+        public string Link { get; }
+
         public NorsadexMessage(string link)
         {
+            Link = link;
         }
     }
 }

@@ -9,9 +9,8 @@ using LiteDB;
 
 using Newtonsoft.Json;
 
-using Plugin.Settings;
-
-using SignPad.Domain;
+using SignPad.Configuration;
+using SignPad.Interfaces;
 using SignPad.Models;
 
 using WCFService;
@@ -28,17 +27,21 @@ namespace SignPad.DataAccess
     /// <summary>
     /// Local LiteDB store for documents waiting to be signed offline.
     /// </summary>
-    public class OfflineRepository
+    public class OfflineRepository : IOfflineRepository
     {
 
         /// <summary>
         /// Resolves the "Documents" collection on every access rather than caching it.
         /// </summary>
-        private LiteCollection<DocumentEntry> Documents => LiteDB.GetCollection<DocumentEntry>("Documents");
+        private ILiteCollection<DocumentEntry> Documents => LiteDB.GetCollection<DocumentEntry>("Documents");
 
         public readonly LiteDatabase LiteDB;
 
         public string path;
+
+        public OfflineRepository() : this(null)
+        {
+        }
 
         public OfflineRepository(IOfflineRepository init)
         {
@@ -46,7 +49,7 @@ namespace SignPad.DataAccess
             // install.
             path = IOPath.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "offlineSignDatabase.db");
             // Opens or creates the file; this instance owns the database handle.
-            LiteDB = new LiteDatabase(path);
+            LiteDB = new LiteDatabase($"Filename={path};Connection=shared");
         }
 
         // Method to add a document
@@ -73,7 +76,7 @@ namespace SignPad.DataAccess
         {
             // Makes sure an index on id exists before the delete-by-predicate below runs.
             Documents.EnsureIndex(x => x.id);
-            Documents.Delete(x => x.id == id);
+            Documents.DeleteMany(x => x.id == id);
         }
 
         // Method to get all documents
@@ -122,6 +125,40 @@ namespace SignPad.DataAccess
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The stored configuration; a new one is stored on first use.
+        /// </summary>
+        public ConfigurationInfo GetConfiguration()
+        {
+            var configurations = LiteDB.GetCollection<ConfigurationInfo>("Configuration");
+            var configuration = configurations.FindAll().FirstOrDefault();
+            if (configuration == null)
+            {
+                configuration = new ConfigurationInfo();
+                configurations.Insert(configuration);
+            }
+            return configuration;
+        }
+
+        /// <summary>
+        /// The settings of the user who logged in; null when none are stored and create is false.
+        /// </summary>
+        public UserSettings GetUserSettings(bool create = true)
+        {
+            var settings = LiteDB.GetCollection<UserSettings>("UserSettings").FindAll().FirstOrDefault();
+            return settings ?? (create ? new UserSettings() : null);
+        }
+
+        public void SaveUserSettings(UserSettings settings)
+        {
+            LiteDB.GetCollection<UserSettings>("UserSettings").Upsert(settings);
+        }
+
+        public IdentityModel GetIdentityModelByAlias(string alias)
+        {
+            return LiteDB.GetCollection<IdentityModel>("Identities").FindOne(x => x.Alias == alias);
         }
 
         internal void DeleteAllDocument()

@@ -3,7 +3,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 
 using SignPad.DataAccess;
-using SignPad.Settings;
 
 using WCFService;
 using WCFService.SignSvc;

@@ -247,22 +247,12 @@ namespace SignPad.Models
     /// Setter-only properties: values can be assigned but not read from outside this class.
     /// </summary>
     [Serializable]
-    public class DeviceInfo
+    public partial class DeviceInfo
     {
         string _PluginID;
         public string PluginID
         {
             set { _PluginID = value; }
-        }
-        string _Manufacturer;
-        public string Manufacturer
-        {
-            set { _Manufacturer = value; }
-        }
-        string _Model;
-        public string Model
-        {
-            set { _Model = value; }
         }
         string _Serial;
         public string Serial

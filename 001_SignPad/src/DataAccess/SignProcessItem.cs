@@ -1,4 +1,5 @@
 using System;
+using SignPad.Models;
 
 namespace SignPad.DataAccess
 {

@@ -8,6 +8,15 @@ namespace SignPad.DataAccess
 {
   public partial class SiteFactory
   {
+    public const string CmNo = "No";
+    /// <summary>
+    /// The Authorization header: the SHA-256 of the API key setting, Base64 encoded.
+    /// </summary>
+    public static string GetHashEncrypt()
+    {
+        using (var sha = System.Security.Cryptography.SHA256.Create())
+            return Convert.ToBase64String(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(AppSettingManager.Get("API_KEY") ?? "")));
+    }
     public String _CollectSignServiceUrl;
     public String CollectSignRegisterUrl;
     public String CollectSignServiceUrl { set { _CollectSignServiceUrl = value; } }

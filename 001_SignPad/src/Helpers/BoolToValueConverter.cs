@@ -12,6 +12,16 @@ namespace SignPad.Helpers
 
         T _TrueValue;
         public T TrueValue { set { _TrueValue = value; } }
+
+        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return value is bool b && b ? _TrueValue : _FalseValue;
+        }
+
+        public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return Equals(value, _TrueValue);
+        }
     }
 
     public class BoolToStringConverter : BoolToValueConverter<string>

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using SignPad.Interfaces;
 using SignPad.Models;
 using System.Net.NetworkInformation;
-using System.Json;
 
 namespace SignPad.Logic
 {

@@ -1,4 +1,6 @@
 using SignPad.DataAccess;
+using SignPad.Models;
+using SignPad.Models;
 using System.Collections.Generic;
 
 namespace SignPad.Logic

@@ -8,8 +8,25 @@ namespace SignPad.Models
     /// The settable strings start empty, not null. The get-only members have no initializer or
     /// constructor here, so they keep their type defaults.
     /// </summary>
-    public class DeviceInfo : IDeviceInfo
+    public partial class DeviceInfo : IDeviceInfo
     {
+        public DeviceInfo()
+        {
+        }
+
+        /// <summary>
+        /// The device's identity as the signing service gets it with a session of these
+        /// parameters.
+        /// </summary>
+        public DeviceInfo(NorsadexMessageModel evveNoParams)
+        {
+            var device = SignPad.DataAccess.Settings.DeviceInformation;
+            PluginID = device._PluginID;
+            Model = device.Model;
+            Manufacturer = device.Manufacturer;
+            MachineName = System.Environment.MachineName;
+        }
+
         public string MachineName { get; set; } = "";
         public string SerialNumber { get; set; } = "";
         public string PhoneNumber { get; set; } = "";

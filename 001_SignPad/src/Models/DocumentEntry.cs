@@ -1,5 +1,6 @@
-using SignPad.Interfaces;
+using System;
 using System.Collections.Generic;
+using LiteDB;
 
 namespace SignPad.Models
 {
@@ -17,9 +18,49 @@ namespace SignPad.Models
         /// <summary>
         /// Unlike the string members, this starts null, so check it before enumerating.
         /// </summary>
-        public IList<string> Signatures { get; set; } = null;
+        public IList<SignatureEntry> Signatures { get; set; } = null;
         public int Status { get; set; } = 0;
         public bool IsOffline { get; set; } = false;
         public string Result { get; set; } = "";
+        public string PdfUri { get; set; } = "";
+        public string PdfName { get; set; } = "";
+        public string StatusLabelText { get; set; } = "";
+        /// <summary>
+        /// The store's key: another name for Id.
+        /// </summary>
+        [BsonIgnore]
+        public string id { get => Id; set => Id = value; }
+        public DateTime EntryDatetime { get; set; } = DateTime.Now;
+        public List<DossierTDTO> DossierT { get; set; }
+        public List<SignatureCloseEntry> SignatureList { get; set; } = new List<SignatureCloseEntry>();
+        public Guid ServerDataID { get; set; }
+    }
+
+    /// <summary>
+    /// One signature of a document: who signs, when, and its status.
+    /// </summary>
+    public class SignatureEntry
+    {
+        public string Id { get; set; } = "";
+        public string SignerInfo { get; set; } = "";
+        public string SignerName { get; set; } = "";
+        public string SignerTitel { get; set; } = "";
+        public DateTime SignatureDate { get; set; }
+        public string Organization { get; set; } = "";
+        public string Status { get; set; } = "";
+    }
+
+    public class DossierTDTO
+    {
+        public string DossierId { get; set; }
+    }
+
+    /// <summary>
+    /// A signature of the document as it is sent when the session is closed.
+    /// </summary>
+    public class SignatureCloseEntry
+    {
+        public int SignatureIndex { get; set; }
+        public string SignatureText { get; set; }
     }
 }

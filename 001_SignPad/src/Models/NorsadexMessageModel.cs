@@ -1,21 +1,15 @@
 using System;
-using static SignPad.Models.SignProcessModel;
 using SignPad.Utility;
 using SignPad.ViewModels;
 using SignPad.Models;
 using System.Resources;
 using SignPad.Views;
 using Xamarin.Forms;
-using SignPad.Localization;
-using SignPad.Assets;
 using static System.Net.Mime.MediaTypeNames;
 using WCFService.SignSvc;
 using static SignPad.Models.StartSignModel;
 using Newtonsoft.Json;
-using static Xamarin.Essentials.Permissions;
 using SignPad.DataAccess;
-using Plugin.Share;
-using Plugin.Share.Abstractions;
 using Xamarin.Essentials;
 
 namespace SignPad.Models

@@ -1,3 +1,4 @@
+using SignPad.DataAccess;
 using Xamarin.Forms.Internals;
 
 namespace SignPad.Models

@@ -1,6 +1,5 @@
 using System;
 using Xamarin.Forms;
-using Tools = SignPad.AppTools.Tools;
 
 namespace SignPad.Models
 {

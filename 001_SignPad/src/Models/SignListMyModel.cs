@@ -8,7 +8,6 @@ using main = SignPad.Models.LoginPageModel;
 using Xamarin.Forms;
 using System.Net.Http;
 using SignPad.Interfaces;
-using Tools = SignPad.AppTools.Tools;
 using SignPad.DataAccess;
 
 

@@ -1,4 +1,5 @@
 using System;
+using SignPad.Helpers.Extensions;
 using Xamarin.Forms.Internals;
 
 namespace SignPad.Models

@@ -1,21 +1,16 @@
 using System;
 using System.Collections.Generic;
 using SignPad.DataAccess;
-using SignPad.Localization;
 using SignPad.Utility;
 using SignPad.ViewModels;
 using WCFService.SignSvc;
 using Xamarin.Forms;
-using static Xamarin.Essentials.Permissions;
 using System.Collections.ObjectModel;
 using static SignPad.Models.StartSignModel;
 using Newtonsoft.Json;
 
-using Plugin.Share;
-using Plugin.Share.Abstractions;
 using SignPad.Views;
 using LiteDB;
-using SignPad.Assets;
 
 
 namespace SignPad.Models

@@ -8,7 +8,6 @@ using main = SignPad.Models.LoginPageModel;
 using Xamarin.Forms;
 using System.Net.Http;
 using SignPad.Interfaces;
-using Tools = SignPad.AppTools.Tools;
 using SignPad.DataAccess;
 
 
@@ -57,15 +56,16 @@ namespace SignPad.Models
 
 
         /// <summary>
-        /// The getters are private, so values can be set from outside but read only inside
-        /// ShopItem.
+        /// Desc and prodID have private getters, so they can be set from outside but read only
+        /// inside ShopItem; PurchaseKey is the product id a purchase is kept under.
         /// </summary>
         public class ShopItem
         {      
-            public string ItemName { private get; set; }
+            public string ItemName { get; set; }
             public string Desc { private get; set; }
-            public string Price { private get; set; }
+            public string Price { get; set; }
             public string prodID { private get; set; }
+            public string PurchaseKey { get; set; }
         }
     }
 }

@@ -1,9 +1,10 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using Rg.Plugins.Popup.Extensions;
 using SignPad.Configuration;
 using SignPad.Helpers;
 using SignPad.Interfaces;
 using SignPad.Models;
-using SignPad.Views.Common;
 using Xamarin.Forms;
 
 namespace SignPad.ViewModels
@@ -36,6 +37,26 @@ namespace SignPad.ViewModels
 
         public BaseViewModel()
         {
+        }
+
+        /// <summary>
+        /// Stores the value and notifies bound views; an unchanged value raises nothing.
+        /// </summary>
+        protected bool SetProperty<T>(ref T backingStore, T value, [CallerMemberName] string propertyName = "")
+        {
+            if (EqualityComparer<T>.Default.Equals(backingStore, value))
+                return false;
+            backingStore = value;
+            OnPropertyChanged(propertyName);
+            return true;
+        }
+
+        /// <summary>
+        /// Asks the platform to end the app.
+        /// </summary>
+        protected void CloseApp()
+        {
+            Application.Current?.Quit();
         }
 
     }

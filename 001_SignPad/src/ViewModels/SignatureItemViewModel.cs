@@ -1,11 +1,8 @@
 using Plugin.DeviceInfo;
 using SignPad.Configuration;
 using SignPad.DataAccess;
-using SignPad.Exceptions;
-using SignPad.Expections;
 using SignPad.Helpers;
 using SignPad.Models;
-using SignPad.Views.Signing;
 using WCFService.SignSvc;
 using Xamarin.Forms;
 
@@ -18,10 +15,21 @@ namespace SignPad.ViewModels
     {
         private SignatureListViewModel _parentViewModel;
 
+        public SignatureItemViewModel()
+        {
+        }
+
         public SignatureItemViewModel(SignatureListViewModel vm)
         {
             _parentViewModel = vm;
         }
+
+        public string SignaturID { get; set; }
+        public string SignerInfo { get; set; }
+        public string SignerName { get; set; }
+        public string SignerTitel { get; set; }
+        public System.DateTime SignatureDate { get; set; }
+        public string Organization { get; set; }
 
         private string _signatureId;
         /// <summary>
@@ -49,6 +57,7 @@ namespace SignPad.ViewModels
 
         public string Status
         {
+            get => _status;
             set
             {
                 _status = value;

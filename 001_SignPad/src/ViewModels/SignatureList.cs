@@ -16,7 +16,7 @@ namespace SignPad.ViewModels
     /// One document row. Enumerating it yields its signatures, so a grouped list can show the
     /// signers under each document.
     /// </summary>
-    public class SignatureList : IEnumerable<SignatureItemViewModel>
+    public class SignatureList : SignPad.Helpers.ObservableObject, IEnumerable<SignatureItemViewModel>
     {
         #region Ctor
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -75,6 +75,24 @@ namespace SignPad.ViewModels
             get;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set;
+        }
+
+        private IEnumerable<SignatureItemViewModel> _allSignatures;
+        private string _selectedStatus;
+        /// <summary>
+        /// Shows only the signatures of this status ("Signed", "Unsigned", "New", "In Progress");
+        /// null or empty shows them all again.
+        /// </summary>
+        public string SelectedStatus
+        {
+            get { return _selectedStatus; }
+            set
+            {
+                _selectedStatus = value;
+                _allSignatures = _allSignatures ?? Signatures;
+                Signatures = string.IsNullOrEmpty(value) ? _allSignatures : _allSignatures.Where(x => x.Status == value).ToList();
+                OnPropertyChanged(nameof(Signatures));
+            }
         }
 
         public ICommand DeleteDocumentCommand

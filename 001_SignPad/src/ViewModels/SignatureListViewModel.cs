@@ -15,9 +15,6 @@ using Plugin.InAppBilling;
 using LiteDB;
 using SignPad.Cryptography;
 
-using Plugin.Share;
-using Plugin.Share.Abstractions;
-using Syncfusion.Pdf;
 using SignPad.Interfaces;
 using SignPad.Handlers;
 using System.Windows;
@@ -287,6 +284,8 @@ namespace SignPad.ViewModels
 
             this.IsVisibleSyncListGrid = false;
             this.IsVisibleNoItem = ListOfSignature.Count == 0;
+            if (View != null)
+                View.SigantureListSource = ListOfSignature;
         }
 
 

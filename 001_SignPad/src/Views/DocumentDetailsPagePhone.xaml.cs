@@ -9,6 +9,7 @@ using WCFService.SignSvc;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SignPad.Extensions;
+using Xamarin.Essentials;
 
 namespace SignPad.Views
 {
@@ -173,6 +174,22 @@ namespace SignPad.Views
         private void Handle_ActionDenyClicked(object sender, EventArgs e)
         {
             Deny();
+        }
+
+        /// <summary>
+        /// Denying cancels the signing job and leaves the page.
+        /// </summary>
+        private void Deny()
+        {
+            DocumentCancel();
+        }
+
+        /// <summary>
+        /// The next step after the accept is the approval itself.
+        /// </summary>
+        private void HandleNextSign()
+        {
+            DocumentAccept();
         }
 
         internal void Load()

@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using SignPad.DataAccess;
+using SignPad.Interfaces;
 using SignPad.Resx;
 using SignPad.ViewModels;
 using SignPad.Widget;
@@ -33,6 +34,7 @@ namespace SignPad.Views
         public string AcceptMessageDevice { get; private set; }
         public string GeneralMessage { get; internal set; }
         private bool FirstStart { set; get; } = true;
+        private static Configuration.ConfigurationInfo Config => App.Config;
 
         public DocumentDetailsPageTablet()
         {
@@ -264,6 +266,11 @@ namespace SignPad.Views
             {
                 SetStateUnsigned();
             }
+        }
+
+        void Handle_FullScreenClicked(object sender, EventArgs e)
+        {
+            Navigation.PushModalAsync(Util.PdfViewer.FullScreen(PdfName, PdfData));
         }
 
         void Handle_DenyLayoutCancelClicked(object sender, EventArgs e)

@@ -71,7 +71,7 @@ namespace SignPad.Views
 		{
             // Demo mode uses a fixed code, skips the server confirmation and opens the login popup
             // at once.
-            if (Config.DemoMode)
+            if (App.Config.DemoMode)
             {
                 vm.RegistrationCode = "123456";
 
@@ -129,7 +129,7 @@ namespace SignPad.Views
 		/// </summary>
 		async void regCancel_Clicked (object sender, EventArgs e)
 		{
-			if(Config.DemoMode){
+			if(App.Config.DemoMode){
 				await Navigation.PopPopupAsync();
 				LoginPopupPage loginPopup = new LoginPopupPage();
 				await Navigation.PushPopupAsync(loginPopup);

@@ -3,6 +3,7 @@ using System.Globalization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SignPad.Resx;
+using SignPad.Interfaces;
 
 namespace SignPad.Views
 {

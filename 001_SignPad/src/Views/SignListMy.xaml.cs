@@ -3,6 +3,7 @@ using Xamarin.Forms.Xaml;
 using SignPad.ViewModels;
 using System;
 using SignPad.Models;
+using DocumentModel = SignPad.ViewModels.SignatureList;
 
 namespace SignPad.Views
 {

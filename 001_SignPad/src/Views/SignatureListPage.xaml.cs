@@ -28,6 +28,8 @@ namespace SignPad.Views
 		{
 			InitializeComponent();
 			Title = vm.Title;
+			vm.View = this;
+			SigantureListSource = vm.ListOfSignature;
             
 		}
     }

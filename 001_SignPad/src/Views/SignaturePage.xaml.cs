@@ -7,7 +7,6 @@ using Plugin.Settings;
 using SignPad.Service;
 using Rg.Plugins.Popup.Services;
 using Plugin.Settings.Abstractions;
-using SignPad.CoreModels;
 using Xamarin.Essentials;
 using SignPad.Widget;
 
@@ -15,10 +14,17 @@ namespace SignPad.Views
 {
     public partial class SignaturePage : PopupPage
     {
-        public ResultEventArgs Result { set {
+        private ResultEventArgs _result;
+        public ResultEventArgs Result { get { return _result; } set {
+                _result = value;
                 if (App.USIGN)
                     SettingsService.SavePin(value.PinCode);
             } }
+        /// <summary>
+        /// Start: signature and buttons side by side; EndAndExpand: all boxes; otherwise the
+        /// buttons below.
+        /// </summary>
+        public LayoutOptions Orientation { get; set; } = LayoutOptions.Fill;
         public SignaturePage(string signatory, string AcceptMessageDevice, bool isDigital=false)
         {
             InitializeComponent();

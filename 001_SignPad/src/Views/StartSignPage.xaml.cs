@@ -9,24 +9,19 @@ using System.Timers;
 using SignPad.Helpers;
 using System.Linq;
 using SignPad.ViewModels;
-using SignPad.ApiHandler;
-using SignPad.Views.RegisterLogin;
 using SignPad.Views.MainPage;
-using SignPad.Infos;
-using SignPad.Enums;
-using Syncfusion.Pdf.Parsing;
 using System.Security.Cryptography.X509Certificates;
 using System.Diagnostics.Contracts;
 using Xamarin.Forms.Internals;
-using SignPad.Views.DetailView;
 using System.Security.Cryptography;
-using Syncfusion.Pdf.Interactive;
 
 namespace SignPad.Views
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StartSignPage : ContentPage
     {
+        public DocumentHandler DocumentHandler { get; set; }
+
         public StartSignPage()
         {
             InitializeComponent();

@@ -7,9 +7,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SignPad.Models;
 using SignPad.ViewModels;
-using static Xamarin.Essentials.Permissions;
 using SignPad.Views.modalPages;
-using SignPad.Models.purchaseModel;
+using static SignPad.Models.purchaseModel;
 
 
 

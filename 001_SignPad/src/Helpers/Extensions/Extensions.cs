@@ -3,7 +3,6 @@
 using Xamarin.Forms;
 using SignPad.Helpers;
 using Xamarin.Forms.Internals;
-using SignPad.Resources;
 
 #endregion
 
@@ -14,5 +13,9 @@ namespace SignPad.Helpers.Extensions
 	/// </summary>
 	public static class Extensions
 	{
+		/// <summary>
+		/// The date as the lists show it: the short date, or null when there is none.
+		/// </summary>
+		public static string GetCDB(this System.DateTime? date) => date?.ToShortDateString();
 	}
 }

@@ -23,6 +23,8 @@ namespace SignPad.SimpleLogger.Abstractions
         LogLevel logLevel;
         List<string> logFiles;
 
+        public abstract void Error(string message);
+
         protected abstract bool AppendToFile(string filename, string message);
 
         protected abstract bool SaveToFile(string filename, string message);

@@ -7,15 +7,10 @@ using SignPad.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Xamarin.Essentials;
-using SignPad.ApiHandler;
 using SignPad.Helpers;
-using SignPad.Views.RegisterLogin;
 using SignPad.Interfaces;
 using System.Net.Http;
-using Syncfusion.Pdf.Parsing;
-using Syncfusion.Pdf.Interactive;
 using System.Collections.ObjectModel;
-using SignPad.Views.DetailView;
 using Rg.Plugins.Popup.Extensions;
 
 namespace SignPad.Views.MainPage
@@ -49,6 +44,8 @@ namespace SignPad.Views.MainPage
         public LandingPage()
         {
             InitializeComponent();
+            App.CurrentLandingPage = this;
+            InitLandingpage(null);
         }        
 
         public LandingPage(string url = null)
@@ -70,7 +67,7 @@ namespace SignPad.Views.MainPage
             }
             // Logged out: hide everything that needs an account and show the login stack and the
             // bottom layout.
-            if (App.token == string.Empty || App.token == null || App.HostID == null || App.HostID==string.Empty)
+            if (App.LoginToken == string.Empty || App.LoginToken == null || App.LoggedInHost == null || App.LoggedInHost==string.Empty)
             {
                 layout1.Children.Clear();
                 loginstack.IsVisible = true;
@@ -134,7 +131,7 @@ namespace SignPad.Views.MainPage
         /// </summary>
         public void Logout()
         {
-            IdentityModel identity = App.Database.GetIdentityModelByAlias(App.Alias);
+            IdentityModel identity = App.OfflineDb.GetIdentityModelByAlias(App.Alias);
             if (identity != null)
             {
                 MenuItem menuItem = new MenuItem();
@@ -322,6 +319,31 @@ namespace SignPad.Views.MainPage
             UpdateSignListLayout();
         }
         #endregion
+
+        /// <summary>
+        /// Fills the list from the user's signature list.
+        /// </summary>
+        internal void LoadFileList()
+        {
+            resultSignatureDocuments.Clear();
+            foreach (var name in App.fm.Free_SignatureList(App.LoggedInHost, App.LoginToken))
+                resultSignatureDocuments.Add(new SignatureDocument { Name = name });
+            UpdateSignListLayout();
+        }
+
+        /// <summary>
+        /// Shows the page for the link in App.NorsadexMessage when isURL is set, else the list.
+        /// </summary>
+        public void SetMainPage(bool isURL)
+        {
+            InitLandingpage(isURL ? App.NorsadexMessage?.Link : null);
+        }
+
+        public void NavigateURL(string url)
+        {
+            App.NorsadexMessage = new NorsadexMessage(url);
+            SetMainPage(true);
+        }
 
         #region Bottom menu item's click handle
         private void OnClick_Version(object sender, EventArgs e)

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using System.IO;
+using SignPad.DataAccess;
+using SignPad.Models;
+using Xamarin.Essentials;
+
+namespace SignPad.Pdf
+{
+    public static class SignatureWriter
+    {
+        /// <summary>
+        /// Adds the message to the document's signatures, which are sent when its session is
+        /// closed.
+        /// </summary>
+        public static void WriteOffline(DocumentEntry document, string message)
+        {
+            document.SignatureList = document.SignatureList ?? new List<SignatureCloseEntry>();
+            document.SignatureList.Add(new SignatureCloseEntry { SignatureIndex = document.SignatureList.Count, SignatureText = message });
+        }
+
+        /// <summary>
+        /// Keeps the message of a session's job until it can be sent: in the app-data folder
+        /// "Offline", in a file named after the job ticket.
+        /// </summary>
+        public static void Write(string jobTicket, NorsadexMessage message)
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(FileSystem.AppDataDirectory, "Offline")).FullName;
+            File.WriteAllText(Path.Combine(folder, jobTicket + ".xml"), message.NorsadexXmlMessage);
+        }
+    }
+}

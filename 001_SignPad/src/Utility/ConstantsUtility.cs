@@ -1,0 +1,7 @@
+namespace SignPad.Utility
+{
+    public static class ConstantsUtility
+    {
+        public const string AlertMessage = "AlertMessage";
+    }
+}
