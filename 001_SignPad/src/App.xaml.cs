@@ -41,7 +41,7 @@ namespace SignPad
         public static IFileManager _fm;
         public static OfflineRepository OfflineDb = new OfflineRepository();
         public static ConfigurationInfo Config { set; get; }
-        public static IFileManager fm { set; private get; } = DependencyService.Get<IFileManager>();
+        public static IFileManager fm { set; get; } = DependencyService.Get<IFileManager>();
         private static bool _InProgress;
         public static bool InProgress { set; get; }
         public static CallbackService CallbackService;
@@ -89,6 +89,7 @@ namespace SignPad
             Commands = commands;
             Log = logger;
             OfflineDb = (OfflineRepository)offline;
+            WCFService.SignSvcAsync.ServiceAddress = AppSettingManager.Get("SERVICE_URL");
         }
 
 

@@ -72,6 +72,7 @@ public class Phone
         App = app ?? throw new ArgumentNullException(nameof(app));
         _current = this;
         app.ModalPushing += (_, e) => Enable(e.Modal);
+        app.DescendantAdded += (_, e) => Enable(e.Element as Page); // pushed pages can show alerts at once
         Loop.Run(() => { app.SendStart(); Refresh(); }, BusyWait);
     }
 

@@ -20,19 +20,21 @@ public sealed class MainLoop : SynchronizationContext
     public override void OperationCompleted() => Interlocked.Decrement(ref _pending);
     public override SynchronizationContext CreateCopy() => this;
 
-    /// <summary>Runs <paramref name="action"/> on this loop, then runs queued work until no async void method is pending.</summary>
+    /// <summary>Runs <paramref name="action"/> on this loop, then runs queued work until the async void methods it started have ended
+    /// (those still running after <paramref name="maxWait"/> are reported and not waited for again).</summary>
     public void Run(Action action, TimeSpan maxWait)
     {
         var old = Current;
         SetSynchronizationContext(this);
         try
         {
+            int before = Volatile.Read(ref _pending);
             Guard(action);
             var end = DateTime.UtcNow + maxWait;
             while (true)
             {
-                if (_queue.TryTake(out var work, Volatile.Read(ref _pending) > 0 ? 50 : 30)) { Guard(() => work.Item1(work.Item2)); continue; }
-                if (Volatile.Read(ref _pending) <= 0) break;
+                if (_queue.TryTake(out var work, Volatile.Read(ref _pending) > before ? 50 : 30)) { Guard(() => work.Item1(work.Item2)); continue; }
+                if (Volatile.Read(ref _pending) <= before) break;
                 if (DateTime.UtcNow > end) { Report("busy: the app is still working"); break; }
             }
         }

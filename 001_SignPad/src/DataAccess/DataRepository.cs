@@ -146,6 +146,7 @@ namespace SignPad.DataAccess
             if (evveNoParams.IsQuabeNexLab)
                 norsadexMessage = new NorsadexMessage { NorsadexXmlMessage = evveNoParams.HelloLabMessage };
             else norsadexMessage = new NorsadexMessage { NorsadexXmlMessage = evveNoParams.HelloPilotMessage };
+            norsadexMessage.EvveNoParams = evveNoParams;
 
             DeviceInfo deviceInfo = new DeviceInfo(evveNoParams);
             return await RegisterServer_CreateSession(norsadexMessage, deviceInfo);
@@ -157,7 +158,7 @@ namespace SignPad.DataAccess
         {
 
             RegisterSvcAsync svc = new RegisterSvcAsync();
-            return await svc.CreateSessionAsync(norsadexMessage, deviceInfo);
+            return await svc.CreateSessionAsync(norsadexMessage.NorsadexXmlMessage, deviceInfo.SerialNumber, norsadexMessage.EvveNoParams.Code);
         }
 
         #endregion

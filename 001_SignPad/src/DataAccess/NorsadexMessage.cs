@@ -16,6 +16,10 @@ namespace SignPad.DataAccess
 
         public string NorsadexXmlMessage { get; set; }
 
+        // The points of the document to check and the conditions to accept before signing.
+        public static System.Collections.Generic.List<string> CheckPoints { get; set; } = new System.Collections.Generic.List<string>();
+        public string AcceptConditionText { get; set; } = "";
+
         public NorsadexMessage()
         {
         }

@@ -20,7 +20,7 @@ namespace SignPad.Models
         /// </summary>
         public DeviceInfo(NorsadexMessageModel evveNoParams)
         {
-            var device = SignPad.DataAccess.Settings.DeviceInformation;
+            var device = global::SignPad.DataAccess.Settings.DeviceInformation;
             PluginID = device._PluginID;
             Model = device.Model;
             Manufacturer = device.Manufacturer;

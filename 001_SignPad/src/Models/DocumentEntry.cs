@@ -11,6 +11,10 @@ namespace SignPad.Models
     {
         public string Id { get; set; } = "";
         public string CompanyName { get; set; } = "";
+        public string DocumentName { get; set; } = "";
+        public string SignatoryName { get; set; } = "";
+        public string SenderName { get; set; } = "";
+        public string SenderMessage { get; set; } = "";
         public string Data { get; set; } = "";
         public string NorsadexParams { get; set; } = "";
         public bool Denied { get; set; } = false;

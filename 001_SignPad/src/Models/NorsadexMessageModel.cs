@@ -96,6 +96,7 @@ namespace SignPad.Models
 
         public string Code
         {
+            get => _Code;
             set
             {
                 this._Code = value;
@@ -221,6 +222,15 @@ namespace SignPad.Models
                 this._LoginEnabled = value;
             }
         }
-    }
 
+        // The signing session's data: access code and id, the PDF document and its viewer data,
+        // and the hello messages of the registration.
+        public string NorsadexAccessCode { get; set; }
+        public string SigningId { get; set; }
+        public byte[] DocumentData { get; set; }
+        public byte[] ViewerData { get; set; }
+        public bool IsQuabeNexLab { get; set; }
+        public string HelloLabMessage { get; set; }
+        public string HelloPilotMessage { get; set; }
+    }
 }

@@ -36,6 +36,10 @@ namespace SignPad.PlugInImplementations
         }
     }
 
+    public class CrossCommands : ICrossCommands
+    {
+    }
+
     public class DirectoryFunctions : IDirectoryFunctions
     {
         public void CreateDCIMDir() => Directory.CreateDirectory(Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "DCIM"));

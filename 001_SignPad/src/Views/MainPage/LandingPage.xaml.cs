@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using SignPad.DataAccess;
 using SignPad.Models;
 
 using Xamarin.Forms;
@@ -136,14 +137,14 @@ namespace SignPad.Views.MainPage
             {
                 MenuItem menuItem = new MenuItem();
                 menuItem.Text = identity.Name;
-                menuItem.ImageSource = !identity.isOrganization ? GlobalResources.UserImg : GlobalResources.OrgImg;
+                menuItem.IconImageSource = !identity.isOrganization ? GlobalResources.UserImg : GlobalResources.OrgImg;
                 List<MenuItem> alllist = new List<MenuItem>();
                 alllist.Add(menuItem);
                 foreach (NSUser listItem in identity.Users.Where(i => !i.Alias.Equals(App.Alias)))
                 {
                     MenuItem lsItem = new MenuItem();
                     lsItem.Text = listItem.Name;
-                    lsItem.ImageSource = "user.png";
+                    lsItem.IconImageSource = "user.png";
                     alllist.Add(lsItem);
                 }
             }
