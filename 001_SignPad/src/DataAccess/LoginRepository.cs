@@ -29,10 +29,12 @@ namespace SignPad.DataAccess
         }
 
         /// <summary>
-        /// The constructor leaves every member at its default, so norsadexSrv returns null.
+        /// The service client talks to the address of the setting SERVICE_URL.
         /// </summary>
         public LoginRepository()
-        {            
+        {
+            Binding = new BasicHttpBinding();
+            _norsadexSrv = new SignSvcAsync(AppSettingManager.Get("SERVICE_URL"));
         }
     }
 }

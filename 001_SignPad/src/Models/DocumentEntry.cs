@@ -9,6 +9,7 @@ namespace SignPad.Models
     /// </summary>
     public class DocumentEntry
     {
+        [BsonIgnore]
         public string Id { get; set; } = "";
         public string CompanyName { get; set; } = "";
         public string DocumentName { get; set; } = "";
@@ -32,7 +33,7 @@ namespace SignPad.Models
         /// <summary>
         /// The store's key: another name for Id.
         /// </summary>
-        [BsonIgnore]
+        [BsonId]
         public string id { get => Id; set => Id = value; }
         public DateTime EntryDatetime { get; set; } = DateTime.Now;
         public List<DossierTDTO> DossierT { get; set; }

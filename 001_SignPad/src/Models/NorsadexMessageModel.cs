@@ -64,6 +64,7 @@ namespace SignPad.Models
 
         public string ID
         {
+            get => _ID;
             set
             {
                 this._ID = value;
@@ -72,6 +73,7 @@ namespace SignPad.Models
 
         public string Action
         {
+            get => _Action;
             set
             {
                 this._Action = value;
@@ -80,6 +82,7 @@ namespace SignPad.Models
 
         public string Info
         {
+            get => _Info;
             set
             {
                 this._Info = value;
@@ -121,6 +124,7 @@ namespace SignPad.Models
 
         public string Host
         {
+            get => _Host;
             set
             {
                 this._Host = value;

@@ -120,11 +120,18 @@ namespace SignPad.ViewModels
             }
         }
 
+        Task _codeConfirmation;
+
         /// <summary>
         /// Has the registration service check RegistrationCode; the answer sets IsRegisterFinished
         /// and is shown in an alert.
         /// </summary>
-        public async Task GetSendRegistrationCodeConfirmation()
+        public Task GetSendRegistrationCodeConfirmation()
+        {
+            return _codeConfirmation = ConfirmRegistrationCode();
+        }
+
+        async Task ConfirmRegistrationCode()
         {
             try
             {
@@ -139,14 +146,14 @@ namespace SignPad.ViewModels
         }
 
         /// <summary>
-        /// Null when nothing is left to do (registered, or demo mode); otherwise the code is checked
-        /// once more.
+        /// The code check still waiting for the service's answer, else null (nothing to wait for).
+        /// Demo mode counts as registered.
         /// </summary>
         public Task OnRegisterDone()
         {
             if (App.Config != null && App.Config.DemoMode)
                 IsRegisterFinished = true;
-            return IsRegisterFinished ? null : GetSendRegistrationCodeConfirmation();
+            return _codeConfirmation != null && !_codeConfirmation.IsCompleted ? _codeConfirmation : null;
         }
 
         /// <summary>

@@ -338,6 +338,12 @@ namespace SignPad.Views.MainPage
         public void SetMainPage(bool isURL)
         {
             InitLandingpage(isURL ? App.NorsadexMessage?.Link : null);
+            linkInfo.IsVisible = isURL && App.NorsadexMessage != null;
+            if (linkInfo.IsVisible)
+            {
+                var link = App.NorsadexMessage.EvveNoParams;
+                linkInfo.Text = $"{link.Action} {link.ID} {link.Info} {link.Host}".Trim();
+            }
         }
 
         public void NavigateURL(string url)
