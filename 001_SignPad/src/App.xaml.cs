@@ -90,6 +90,10 @@ namespace SignPad
             Log = logger;
             OfflineDb = (OfflineRepository)offline;
             WCFService.SignSvcAsync.ServiceAddress = AppSettingManager.Get("SERVICE_URL");
+            // The device's signing certificate: a .pfx file and its password, named by settings.
+            string certFile = AppSettingManager.Get("SIGNING_CERT_FILE");
+            if (!string.IsNullOrEmpty(certFile))
+                Resources["SigningCertificate"] = new X509Certificate2(certFile, AppSettingManager.Get("SIGNING_CERT_PASSWORD"), X509KeyStorageFlags.Exportable);
         }
 
 
@@ -150,7 +154,7 @@ namespace SignPad
             RegisterConfirmed = new List<UserDTO>();
 
             Config = OfflineDb.GetConfiguration();
-            MainPage = new Views.MainPage.LandingPage();
+            MainPage = new NavigationPage(new Views.MainPage.LandingPage());
 
             return;
         }

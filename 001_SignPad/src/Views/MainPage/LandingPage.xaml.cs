@@ -308,7 +308,8 @@ namespace SignPad.Views.MainPage
 
         #region getting sign documents
         /// <summary>
-        /// Resets the stored error count on the main thread, then refreshes the list layout
+        /// Resets the stored error count on the main thread, fills the list with the user's
+        /// signature list (these are the user's open documents), then refreshes the list layout
         /// immediately. The layout refresh can therefore run before the reset has been applied.
         /// </summary>
         internal void GetSignatureListByUser(string loginToken,string HostID, bool isURL)
@@ -317,6 +318,10 @@ namespace SignPad.Views.MainPage
             {
                 Preferences.Set("errorcount", 0);
             });
+            resultSignatureDocuments.Clear();
+            foreach (var name in App.fm.Free_SignatureList(HostID, loginToken))
+                resultSignatureDocuments.Add(new SignatureDocument { Name = name });
+            App.openSignatureDocuments = resultSignatureDocuments.ToList();
             UpdateSignListLayout();
         }
         #endregion
@@ -326,10 +331,7 @@ namespace SignPad.Views.MainPage
         /// </summary>
         internal void LoadFileList()
         {
-            resultSignatureDocuments.Clear();
-            foreach (var name in App.fm.Free_SignatureList(App.LoggedInHost, App.LoginToken))
-                resultSignatureDocuments.Add(new SignatureDocument { Name = name });
-            UpdateSignListLayout();
+            GetSignatureListByUser(App.LoginToken, App.LoggedInHost, false);
         }
 
         /// <summary>
