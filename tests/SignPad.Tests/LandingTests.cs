@@ -117,8 +117,9 @@ namespace SignPad.Tests
             var export = Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "ExternallySignedPackages", "documents.xdw");
             Directory.CreateDirectory(Path.GetDirectoryName(export));
             File.WriteAllText(export, "x");
-            phone.Run("tap documentsButton");
+            Assert.Contains("page: SignatureListPage", phone.Run("tap documentsButton"));
             Assert.False(File.Exists(export));
+            phone.Run("back");
 
             phone.Run("tap closeButton");
             Assert.Contains("page: SignQueriesPage", phone.Run("tap start_View"));

@@ -1,3 +1,7 @@
+using System.Linq;
+using SignPad.Models;
+using SignPad.ViewModels;
+using SignPad.Views;
 using Xamarin.Forms;
 
 namespace SignPad.Helpers
@@ -16,18 +20,18 @@ namespace SignPad.Helpers
     }
 
     /// <summary>
-    /// Shows and hides the flyout menu of the main page, when the main page has one.
+    /// The documents menu: shows the signature list of the offline store over the landing page,
+    /// and hides it again.
     /// </summary>
     public static class Helper
     {
-        public static void ShowFlyoutMenu() => SetFlyout(true);
+        public static void ShowFlyoutMenu() => Application.Current.MainPage.Navigation.PushModalAsync(new NavigationPage(
+            new SignatureListPage(new SignatureListViewModel(App.NorsadexMessage?.EvveNoParams ?? new NorsadexMessageModel()))));
 
-        public static void HideFlyoutMenu() => SetFlyout(false);
-
-        static void SetFlyout(bool presented)
+        public static void HideFlyoutMenu()
         {
-            if (Application.Current?.MainPage is FlyoutPage flyout)
-                flyout.IsPresented = presented;
+            if (Application.Current?.MainPage?.Navigation.ModalStack.LastOrDefault() is NavigationPage { CurrentPage: SignatureListPage })
+                Application.Current.MainPage.Navigation.PopModalAsync();
         }
     }
 }

@@ -98,6 +98,7 @@ namespace SignPad.ViewModels
         {
             RegistrationCode = "";
             IsRegisterFinished = false;
+            _codeConfirmation = null;
         }
 
         public void OnRegister()
@@ -146,14 +147,14 @@ namespace SignPad.ViewModels
         }
 
         /// <summary>
-        /// The code check still waiting for the service's answer, else null (nothing to wait for).
-        /// Demo mode counts as registered.
+        /// The code check sent to the service, else null (no code sent). Demo mode counts as
+        /// registered.
         /// </summary>
         public Task OnRegisterDone()
         {
             if (App.Config != null && App.Config.DemoMode)
                 IsRegisterFinished = true;
-            return _codeConfirmation != null && !_codeConfirmation.IsCompleted ? _codeConfirmation : null;
+            return _codeConfirmation;
         }
 
         /// <summary>

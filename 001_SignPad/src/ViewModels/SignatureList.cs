@@ -79,9 +79,10 @@ namespace SignPad.ViewModels
 
         private IEnumerable<SignatureItemViewModel> _allSignatures;
         private string _selectedStatus;
+        private string _searchPath;
         /// <summary>
-        /// Shows only the signatures of this status ("Signed", "Unsigned", "New", "In Progress");
-        /// null or empty shows them all again.
+        /// Shows only the signatures of this status ("Signed", "Unsigned", "New", "In Progress")
+        /// whose signer's name holds SearchPath; null or empty shows them all again.
         /// </summary>
         public string SelectedStatus
         {
@@ -90,9 +91,19 @@ namespace SignPad.ViewModels
             {
                 _selectedStatus = value;
                 _allSignatures = _allSignatures ?? Signatures;
-                Signatures = string.IsNullOrEmpty(value) ? _allSignatures : _allSignatures.Where(x => x.Status == value).ToList();
+                Signatures = _allSignatures.Where(x => (string.IsNullOrEmpty(value) || x.Status == value)
+                    && (string.IsNullOrEmpty(_searchPath) || (x.SignerName ?? "").IndexOf(_searchPath, StringComparison.OrdinalIgnoreCase) >= 0)).ToList();
                 OnPropertyChanged(nameof(Signatures));
             }
+        }
+
+        /// <summary>
+        /// The search text: filters the signatures by their signer's name, with the status above.
+        /// </summary>
+        public string SearchPath
+        {
+            get { return _searchPath; }
+            set { _searchPath = value; SelectedStatus = _selectedStatus; }
         }
 
         public ICommand DeleteDocumentCommand

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using System.Windows.Input;
 using SignPad.Handlers;
 using Xamarin.Forms;
 
@@ -7,6 +8,11 @@ namespace SignPad.ViewModels
 {
     public partial class SignatureListViewModel
     {
+        // The list page's buttons: reload, and close or cancel the session selected in its picker.
+        public ICommand RefreshCommand => new Command(StartSync);
+        public ICommand CloseSelectedCommand => new Command(CloseSelectedSessions);
+        public ICommand CancelSelectedCommand => new Command(CancelSelectedSessions);
+
         /// <summary>
         /// Keeps the title and text for the message layout and shows them as an alert; the type
         /// ("Info" or AppConstants.SignatureListMsgTypeError) is not shown.

@@ -243,6 +243,7 @@ namespace SignPad.ViewModels
             {
                 IsVisibleNoItem = true;
             }
+            OnPropertyChanged(nameof(IsVisibleNoItem));
             Debug.WriteLine("Refresh ended");
         }
 

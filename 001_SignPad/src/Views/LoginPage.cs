@@ -23,7 +23,7 @@ namespace SignPad.Views
 			InitializeComponent ();
 		}
 
-		void Login_Clicked (object sender, EventArgs e)
+		async void Login_Clicked (object sender, EventArgs e)
 		{
             // A missing username becomes null instead of throwing. The password is only replaced
             // by a non-empty entry. The proxy field is read last, so its value wins over the main
@@ -34,7 +34,7 @@ namespace SignPad.Views
 			if(PasswordEntryProxy.Text != null && PasswordEntryProxy.Text != "")
 				vm.Password = PasswordEntryProxy.Text;
 			    
-			vm.OnLogin();
+			await vm.OnLogin();
 		}
 
         /// <summary>

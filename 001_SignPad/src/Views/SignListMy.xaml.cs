@@ -31,7 +31,7 @@ namespace SignPad.Views
         {
             if (((ImageButton)sender).Parent.FindByName<Entry>("search").IsVisible)
             {
-                ((ImageButton)sender).Parent.FindByName<CollectionView>("docList").BindingContext = new { SearchPath = ((ImageButton)sender).Parent.FindByName<Entry>("search").Text };
+                ((ImageButton)sender).Parent.FindByName<CollectionView>("docList").BindingContext.GetType().GetProperty("SearchPath")?.SetValue(((ImageButton)sender).Parent.FindByName<CollectionView>("docList").BindingContext, ((ImageButton)sender).Parent.FindByName<Entry>("search").Text);
                 ((ImageButton)sender).Parent.FindByName<Entry>("search").IsVisible = false;
 
                 ((ImageButton)sender).Source = "search.png";

@@ -13,6 +13,7 @@ namespace SignPad.Views
 		{
 			set {
                 ListStack.Children.Clear();
+                sessionPicker.ItemsSource = value;
 				foreach(SignatureList item in value)
 				{
 					ListStack.Children.Add(new SignListMy {BindingContext = item, Orientation = (Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Rotation == Xamarin.Essentials.DisplayRotation.Rotation90 && Application.Current.MainPage.Width < Application.Current.MainPage.Height) ? StackOrientation.Vertical : StackOrientation.Horizontal });
@@ -29,6 +30,7 @@ namespace SignPad.Views
 			InitializeComponent();
 			Title = vm.Title;
 			vm.View = this;
+			BindingContext = vm;
 			SigantureListSource = vm.ListOfSignature;
             
 		}

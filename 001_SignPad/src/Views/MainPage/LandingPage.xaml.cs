@@ -340,6 +340,11 @@ namespace SignPad.Views.MainPage
         public void SetMainPage(bool isURL)
         {
             InitLandingpage(isURL ? App.NorsadexMessage?.Link : null);
+            if (App.IsLogged())
+            {
+                layout1.Children.Clear();
+                LoggedInHostName = App.LoggedInHostName;
+            }
             linkInfo.IsVisible = isURL && App.NorsadexMessage != null;
             if (linkInfo.IsVisible)
             {
