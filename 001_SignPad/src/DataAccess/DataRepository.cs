@@ -220,9 +220,8 @@ namespace SignPad.DataAccess
             string hashSignature = crypto.GetDigitalSignature(myHash);
 
             XmlElement signature;
-            // The private key is used only if it is an RSACryptoServiceProvider; any other key
-            // type yields null here.
-            using (var p = signingCert.PrivateKey as System.Security.Cryptography.RSACryptoServiceProvider)
+            // The certificate's RSA private key signs the XML; null when it has none.
+            using (var p = signingCert.GetRSAPrivateKey())
             {
 
                 signature = SignedXmlExtension.GetSignatureElement(myHash, Request.SecureData.AccessCode, p);
@@ -237,13 +236,17 @@ namespace SignPad.DataAccess
 
 
         /// <summary>
-        /// Always returns true after opening the bytes as a stream; a null array throws from the
+        /// True for a PDF whose XMP metadata names PDF/A part 3; a null array throws from the
         /// MemoryStream constructor.
         /// </summary>
         private async Task<bool> IsPDFA3(byte[] pdfdocument)
         {
-            using (Stream Document = new MemoryStream(pdfdocument)) { }
-            return true;
+            using (Stream Document = new MemoryStream(pdfdocument))
+            using (var reader = new StreamReader(Document, System.Text.Encoding.GetEncoding("ISO-8859-1")))
+            {
+                string text = reader.ReadToEnd();
+                return text.StartsWith("%PDF-") && System.Text.RegularExpressions.Regex.IsMatch(text, @"pdfaid:part(>|=[""'])3");
+            }
         }
 
         /// <summary>

@@ -22,6 +22,7 @@ using Xamarin.Forms;
 using IOPath = System.IO.Path;
 
 
+
 namespace SignPad.DataAccess
 {
     /// <summary>
@@ -99,6 +100,9 @@ namespace SignPad.DataAccess
             // Both byte arrays must be non-null, or Convert.ToBase64String throws.
             var kepString = Convert.ToBase64String(kep);
             var biometriaString = Convert.ToBase64String(biometria);
+            // The signature is kept as a dossier of the document, under the norsadex id.
+            (document.DossierT = document.DossierT ?? new List<DossierTDTO>()).Add(new DossierTDTO { DossierId = norsadexId, Kep = kepString, Biometria = biometriaString, JobTicket = Response?.jobTicket });
+            Documents.Upsert(document);
         }
 
         internal void DeleteSignatureFromDocument(string documentId, string signatureId)

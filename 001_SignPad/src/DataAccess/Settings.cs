@@ -19,10 +19,10 @@ namespace SignPad.DataAccess
 
         private static CryptoHandler Crypto;
         /// <summary>
-        /// Hard-coded value that seeds both Password and PasswordWin; changing it changes what both
-        /// return.
+        /// The setting SETTINGS_PASSWORD, which seeds both Password and PasswordWin; changing it
+        /// changes what both return.
         /// </summary>
-        private static string _Password = "<password>";
+        private static string _Password = AppSettingManager.Get("SETTINGS_PASSWORD");
 
         #endregion
 

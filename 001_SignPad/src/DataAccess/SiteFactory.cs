@@ -10,12 +10,12 @@ namespace SignPad.DataAccess
   {
     public const string CmNo = "No";
     /// <summary>
-    /// The Authorization header: the SHA-256 of the API key setting, Base64 encoded.
+    /// The Authorization header: the SHA-256 of the API key setting, hex encoded (a header token).
     /// </summary>
     public static string GetHashEncrypt()
     {
         using (var sha = System.Security.Cryptography.SHA256.Create())
-            return Convert.ToBase64String(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(AppSettingManager.Get("API_KEY") ?? "")));
+            return BitConverter.ToString(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(AppSettingManager.Get("API_KEY") ?? ""))).Replace("-", "");
     }
     public String _CollectSignServiceUrl;
     public String CollectSignRegisterUrl;

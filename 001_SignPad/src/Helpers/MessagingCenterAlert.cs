@@ -14,8 +14,8 @@ namespace SignPad.Helpers
 
         public static void Init()
         {
-            // Call Init once; each call adds another subscription and the alert would show again
-            // for every extra one.
+            // Any earlier subscription is dropped first, so each message shows one alert.
+            MessagingCenter.Unsubscribe<MessagingCenterAlert>(Xamarin.Forms.Application.Current, Utility.ConstantsUtility.AlertMessage);
             MessagingCenter.Subscribe<MessagingCenterAlert>(
                                                 Xamarin.Forms.Application.Current, Utility.ConstantsUtility.AlertMessage,
                                                 (msgCenterAlert) =>

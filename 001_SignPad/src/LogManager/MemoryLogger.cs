@@ -26,6 +26,11 @@ namespace SignPad.LogManager
         }
 
         /// <summary>
+        /// the texts logged so far, to be written later
+        /// </summary>
+        public override string ToString() => this.stringBuilder.ToString();
+
+        /// <summary>
         /// clears all texts in the memory
         /// </summary>
         internal void Clear()

@@ -58,6 +58,9 @@ namespace SignPad.Models
     public class DossierTDTO
     {
         public string DossierId { get; set; }
+        public string Kep { get; set; }
+        public string Biometria { get; set; }
+        public string JobTicket { get; set; }
     }
 
     /// <summary>

@@ -29,7 +29,7 @@ namespace SignPad.PlugInImplementations
                 if (currentFile == null || GetFileSizeKb(currentFile) >= maxLogFileSizeKb)
                 {
                     currentFile = GetNextAvailableFileName(logFileNameBase);
-                    foreach (var old in Directory.GetFiles(_localFolder, logFileNameBase + "_*.log").OrderByDescending(f => f).Skip(maxLogFilesCount))
+                    foreach (var old in Directory.GetFiles(_localFolder, logFileNameBase + "_*.log").OrderByDescending(f => f).Skip(maxLogFilesCount - 1))
                         DeleteFile(old);
                 }
                 AppendToFile(currentFile, $"{DateTime.Now:yyyy-MM-dd HH:mm:ss} ERROR {message}");
@@ -60,9 +60,9 @@ namespace SignPad.PlugInImplementations
 
         protected override string GetNextAvailableFileName(string logFileNameBase)
         {
-            int number = 1;
-            while (File.Exists(Path.Combine(_localFolder, $"{logFileNameBase}_{number:D4}.log")))
-                number++;
+            // One past the highest number, so the newest file always sorts last.
+            var last = Directory.GetFiles(_localFolder, logFileNameBase + "_*.log").OrderBy(f => f).LastOrDefault();
+            int number = last == null ? 1 : int.Parse(Path.GetFileNameWithoutExtension(last).Substring(logFileNameBase.Length + 1)) + 1;
             return Path.Combine(_localFolder, $"{logFileNameBase}_{number:D4}.log");
         }
 
