@@ -51,7 +51,8 @@ namespace SignPad.Tests
             Assert.Contains("docList CollectionView: 0 items", phone.Run("tap signedButton"));
 
             Assert.Contains("page: SignaturePage", phone.Run("tap signButton"));
-            phone.Run("back");
+            phone.Run("draw signPad 10,10 60,40 120,20");
+            Assert.Contains("page: SignatureListPage", phone.Run("tap acceptButton"));
             App.USIGN = true;
             phone.Run("tap signButton");
             Assert.Equal("d1", App.SelectedDocument.DocumentId);

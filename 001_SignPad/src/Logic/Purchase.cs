@@ -51,16 +51,16 @@ namespace SignPad.Logic
     public class evveNoProduct : IevveNoProduct
     {
         string _Name;
-        public string Name { set { _Name = value; } }
+        public string Name { get => _Name; set { _Name = value; } }
 
         string _Description;
-        public string Description { set { _Description = value; } }
+        public string Description { get => _Description; set { _Description = value; } }
 
         string _ProductId;
-        public string ProductId { set { _ProductId = value; } }
+        public string ProductId { get => _ProductId; set { _ProductId = value; } }
 
         string _LocalizedPrice;
-        public string LocalizedPrice { set { _LocalizedPrice = value; } }
+        public string LocalizedPrice { get => _LocalizedPrice; set { _LocalizedPrice = value; } }
 
         string _CurrencyCode;
         public string CurrencyCode { set { _CurrencyCode = value; } }

@@ -156,9 +156,11 @@ namespace SignPad.Views
 
         public void SignaturePad_SignFinishedResult(object sender, SignPadView.ResultEventArgs e)
         {
-            // Signature results are recorded on the page only when offline.
+            // Signature results are recorded on the page only when offline; either way the
+            // approval follows the signature.
             if (DeviceServices.IsOnline())
             {
+                HandleNextSign();
                 return;
             }
 
@@ -169,6 +171,12 @@ namespace SignPad.Views
             PartiePlaceholderSignDateLabel.Text = Convert.ToString(DateTime.UtcNow, global::System.Globalization.CultureInfo.CurrentCulture);
             AppConfigKey._ = ResultHandler.Instance.Connector.Email;
             PartiePlaceholderSignatoryNameLabel.Text = UserId.Text;
+            HandleNextSign();
+        }
+
+        private void Handle_SignDoneClicked(object sender, EventArgs e)
+        {
+            SignaturePad.Finish(SignPadView.SignResult.SIGNED);
         }
 
         private void Handle_ActionDenyClicked(object sender, EventArgs e)

@@ -123,6 +123,7 @@ namespace SignPad.Views
                     break;
                 case SignPadView.SignResult.DENIED:
                     StatusMessageDeny.Text = StringResources.Instance.Get("StatusMessageDeny");
+                    StatusMessageDeny.IsVisible = true;
                     DocumentViewModel.Instance.IndicatorRunning = false;
                     SignaturePad.StopTimer();
                     break;
@@ -130,6 +131,7 @@ namespace SignPad.Views
                 // the pad timer stops.
                 case SignPadView.SignResult.NOT_SIGNED:
                     StatusMessageDeny.Text = StringResources.Instance.Get("StatusMessageDeny");
+                    StatusMessageDeny.IsVisible = true;
                     DocumentViewModel.Instance.IndicatorRunning = false;
                     SignaturePad.StopTimer();
                     break;
@@ -271,6 +273,14 @@ namespace SignPad.Views
         void Handle_FullScreenClicked(object sender, EventArgs e)
         {
             Navigation.PushModalAsync(Util.PdfViewer.FullScreen(PdfName, PdfData));
+        }
+
+        /// <summary>
+        /// Ends the pad's signing: signed when something is drawn, else not signed.
+        /// </summary>
+        void Handle_AcceptSignatureClicked(object sender, EventArgs e)
+        {
+            SignaturePad.Finish(SignaturePad.Points.Count > 0 ? SignPadView.SignResult.SIGNED : SignPadView.SignResult.NOT_SIGNED);
         }
 
         void Handle_DenyLayoutCancelClicked(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SignPad.ViewModels;
@@ -24,7 +25,7 @@ namespace SignPad.Views
             if (App.USIGN)
                 App.SelectedDocument = (DocumentModel)((Button)sender).BindingContext;
             else
-                Navigation.PushModalAsync(new NavigationPage(new SignaturePage("test", "test message")), true);
+                Navigation.PushPopupAsync(new SignaturePage("test", "test message"));
         }
 
         void Search_Clicked(object sender, EventArgs e)

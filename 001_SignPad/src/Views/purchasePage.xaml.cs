@@ -21,7 +21,7 @@ namespace SignPad.Views
         {
             set { 
 				count = value.Count;
-                itemListStack.ItemsSource = value;
+                BindableLayout.SetItemsSource(itemListStack, value);
             }
         }
 
