@@ -1,4 +1,4 @@
-// Stand-in for the Plugin.DeviceInfo plug-in: this machine's name and OS, and a stable id kept in the settings file.
+// Stand-in for the Plugin.DeviceInfo plug-in: this machine's name and OS, and a stable id kept in the preferences.
 using System;
 using Plugin.DeviceInfo.Abstractions;
 
@@ -24,17 +24,16 @@ namespace Plugin.DeviceInfo
         const string IdKey = "Plugin.DeviceInfo.Id";
         static readonly object gate = new object();
 
-        /// <summary>Made once per app-data folder and kept there (settings.txt).</summary>
+        /// <summary>Made once per app-data folder and kept in its preferences.</summary>
         public string Id
         {
             get
             {
                 lock (gate)
                 {
-                    var store = Plugin.Settings.SettingsFile.Store;
-                    var id = store.Get(IdKey);
+                    var id = Xamarin.Essentials.Preferences.Get(IdKey, null);
                     if (string.IsNullOrEmpty(id))
-                        store.Set(IdKey, id = Guid.NewGuid().ToString("N"));
+                        Xamarin.Essentials.Preferences.Set(IdKey, id = Guid.NewGuid().ToString("N"));
                     return id;
                 }
             }

@@ -1,6 +1,7 @@
-// Stand-in for the Plugin.Settings plug-in: values kept in a key=value file of the app-data folder.
+// Stand-in for the Plugin.Settings plug-in: values kept like Preferences (the Xamarin.Essentials stand-in).
 using Plugin.Settings.Abstractions;
-using SignPad.Plugins;
+using System;
+using System.Globalization;
 
 namespace Plugin.Settings.Abstractions
 {
@@ -21,18 +22,15 @@ namespace Plugin.Settings
         public static ISettings Current { get; } = new SettingsFile();
     }
 
-    /// <summary>Settings kept in "settings.txt" of PluginsHost.DataDirectory.</summary>
     sealed class SettingsFile : ISettings
     {
-        internal static readonly KeyValueFile Store = new KeyValueFile("settings.txt");
-
         public bool AddOrUpdateValue(string key, string value) => Put(key, value);
         public bool AddOrUpdateValue(string key, int value) => Put(key, value);
         public bool AddOrUpdateValue(string key, bool value) => Put(key, value);
 
         static bool Put(string key, object value)
         {
-            Store.Set(key, value);
+            Xamarin.Essentials.Preferences.Set(key, Convert.ToString(value, CultureInfo.InvariantCulture));
             return true;
         }
     }

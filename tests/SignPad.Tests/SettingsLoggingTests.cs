@@ -31,8 +31,7 @@ namespace SignPad.Tests
             Settings.WindowX = 12;
             Settings.BiometricDataVerify = true;
 
-            var stored = File.ReadAllLines(Path.Combine(data, "settings.txt"));
-            Assert.Superset(new[] { "ProxyUserName=proxy", "WindowX=12", "BiometricDataVerify=True" }.ToHashSet(), stored.ToHashSet());
+            Assert.Equal(new[] { "proxy", "12", "True" }, new[] { "ProxyUserName", "WindowX", "BiometricDataVerify" }.Select(key => Xamarin.Essentials.Preferences.Get(key, null)));
             Assert.Equal((CrossDeviceInfo.Current.Model, CrossDeviceInfo.Current.Manufacturer), (Settings.DeviceInformation.Model, Settings.DeviceInformation.Manufacturer));
         }
 
