@@ -28,7 +28,7 @@ namespace SignPad.DataAccess
         }
 
         /// <summary>
-        /// The link argument is accepted but not used, so EvveNoParams stays null until assigned.
+        /// The link the message was made from.
         /// </summary>
         public string Link { get; }
 

@@ -28,8 +28,8 @@ namespace SignPad.Models
         private string _Code;
 
         /// <summary>
-        /// Each member here is write-only: values can be assigned but never read back through this
-        /// type.
+        /// Most members here are write-only; ID, Action, Info, Code and Host, which the link's
+        /// readers show and send, can be read back.
         /// </summary>
         private string _Url;
 
