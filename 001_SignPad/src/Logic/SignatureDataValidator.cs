@@ -1,6 +1,5 @@
 using SignPad.DataAccess;
 using SignPad.Models;
-using SignPad.Models;
 using System.Collections.Generic;
 
 namespace SignPad.Logic
