@@ -5,7 +5,7 @@ namespace PhoneHost;
 
 public class HostOptions
 {
-    public string Data, Service, Idiom = "phone";
+    public string Data, Service, Link, Idiom = "phone";
 
     public static HostOptions Parse(string[] args)
     {
@@ -18,7 +18,8 @@ public class HostOptions
                 case "--data": o.Data = Value(); break;
                 case "--service": o.Service = Value(); break;
                 case "--idiom": o.Idiom = Value(); break;
-                default: throw new ArgumentException($"unknown option {args[i]} (--data DIR, --service URL, --idiom phone|tablet)");
+                case "--link": o.Link = Value(); break;
+                default: throw new ArgumentException($"unknown option {args[i]} (--data DIR, --service URL, --idiom phone|tablet, --link URL)");
             }
         }
         if (o.Idiom is not ("phone" or "tablet")) throw new ArgumentException("--idiom is phone or tablet");
@@ -28,21 +29,13 @@ public class HostOptions
 
 public static class Host
 {
-    /// <summary>Sets up the environment from the options, starts the app with <paramref name="startApp"/>, then runs stdin commands.</summary>
-    public static int RunConsole(string[] args, Func<HostOptions, Application> startApp)
+    /// <summary>Starts the phone with <paramref name="start"/> from the options, then runs stdin commands.</summary>
+    public static int RunConsole(string[] args, Func<HostOptions, Phone> start)
     {
         HostOptions o;
         try { o = HostOptions.Parse(args); }
         catch (ArgumentException e) { Console.Error.WriteLine(e.Message); return 2; }
-        if (o.Data != null)
-        {
-            var dir = Path.GetFullPath(o.Data);
-            Directory.CreateDirectory(dir);
-            Environment.SetEnvironmentVariable("SIGNPAD_DATA", dir);
-        }
-        if (o.Service != null) Environment.SetEnvironmentVariable("SIGNPAD_SERVICE_URL", o.Service);
-        Phone.InitPlatform(o.Idiom);
-        var phone = Phone.Start(() => startApp(o));
+        var phone = start(o);
         Console.Write(phone.Run("show"));
         string line;
         while (!Phone.QuitRequested && (line = Console.ReadLine()) != null)
@@ -52,5 +45,19 @@ public static class Host
             Console.Out.Flush();
         }
         return 0;
+    }
+
+    /// <summary>Sets up the environment and the platform from the options, then starts the app with <paramref name="startApp"/>.</summary>
+    public static Phone Start(HostOptions o, Func<HostOptions, Application> startApp)
+    {
+        if (o.Data != null)
+        {
+            var dir = Path.GetFullPath(o.Data);
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("SIGNPAD_DATA", dir);
+        }
+        if (o.Service != null) Environment.SetEnvironmentVariable("SIGNPAD_SERVICE_URL", o.Service);
+        Phone.InitPlatform(o.Idiom);
+        return Phone.Start(() => startApp(o));
     }
 }

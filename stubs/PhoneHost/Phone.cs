@@ -35,6 +35,7 @@ public class Phone
         bool tablet = string.Equals(idiom, "tablet", StringComparison.OrdinalIgnoreCase);
         Device.SetIdiom(tablet ? TargetIdiom.Tablet : TargetIdiom.Phone);
         Device.Info = new PhoneInfo(tablet);
+        Xamarin.Essentials.Connectivity.NetworkAccess = Xamarin.Essentials.NetworkAccess.Internet; // the network is on at start
         if (_platformReady) return;
         _platformReady = true;
         Device.PlatformServices = new PhoneServices();
@@ -220,9 +221,10 @@ public class Phone
             "draw" => Draw(el, rest ?? ""),
             "open" => Open(string.Join(' ', parts.Skip(1))),
             "back" => Back(),
+            "network" => Network(name),
             "answer" => Enqueue(string.Join(' ', parts.Skip(1))),
             "quit" => Quit(),
-            _ => $"unknown command {cmd} (show, tap, type, pick, draw, open, back, answer, quit)",
+            _ => $"unknown command {cmd} (show, tap, type, pick, draw, open, back, network, answer, quit)",
         });
         return printed + (error != null ? error + "\n" : cmd is "quit" or "answer" ? "" : Screen());
     }
@@ -285,6 +287,14 @@ public class Phone
         var m = App.GetType().GetMethod("OpenUrl", new[] { typeof(string) });
         if (m != null) m.Invoke(App, new object[] { url });
         else App.SendOnAppLinkRequestReceived(new Uri(url));
+        return null;
+    }
+
+    /// <summary>Switches the network the phone reports, like flight mode.</summary>
+    static string Network(string state)
+    {
+        if (state is not ("on" or "off")) return "network on|off";
+        Xamarin.Essentials.Connectivity.NetworkAccess = state == "on" ? Xamarin.Essentials.NetworkAccess.Internet : Xamarin.Essentials.NetworkAccess.None;
         return null;
     }
 

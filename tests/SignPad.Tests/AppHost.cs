@@ -1,15 +1,12 @@
 using System;
 using System.IO;
 using PhoneHost;
-using SignPad;
-using SignPad.DataAccess;
-using SignPad.PlugInImplementations;
 using Xunit;
 
 namespace SignPad.Tests
 {
     /// <summary>
-    /// Starts the app on the phone stand-in with a fresh app-data folder, as the host does.
+    /// Starts the app through the phone host's start.
     /// Forms keeps its state in statics, so every test that starts the app is in this collection.
     /// </summary>
     [CollectionDefinition("Phone", DisableParallelization = true)]
@@ -19,19 +16,13 @@ namespace SignPad.Tests
 
     public static class AppHost
     {
-        public static Phone Start(string idiom = "phone", Action<string> prepare = null)
+        /// <summary>Starts the phone host's app in <paramref name="data"/> (else a fresh folder), after <paramref name="prepare"/> has filled it.</summary>
+        public static Phone Start(string idiom = "phone", Action<string> prepare = null, string link = null, string data = null)
         {
-            var data = Directory.CreateTempSubdirectory("signpad").FullName;
+            data ??= Directory.CreateTempSubdirectory("signpad").FullName;
             Environment.SetEnvironmentVariable("SIGNPAD_DATA", data);
-            Phone.InitPlatform(idiom);
-            return Phone.Start(() =>
-            {
-                var offline = new OfflineRepository();
-                prepare?.Invoke(data);
-                var app = new App(new CrossCommands(), new FileLogger(Path.Combine(data, "logs")), offline);
-                app.SetMainPage();
-                return app;
-            });
+            prepare?.Invoke(data);
+            return Program.Start(new HostOptions { Data = data, Idiom = idiom, Link = link });
         }
     }
 }

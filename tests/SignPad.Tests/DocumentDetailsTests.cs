@@ -5,9 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using PhoneHost;
-using SignPad.Interfaces;
 using SignPad.Models;
-using SignPad.PlugInImplementations;
 using SignPad.Util;
 using SignServer;
 using Xamarin.Forms;
@@ -48,14 +46,6 @@ namespace SignPad.Tests
             phone.Run("type Password_entry secret");
             phone.Run("tap LoginButton");
             return phone;
-        }
-
-        public static void Offline(bool offline) =>
-            DependencyService.RegisterSingleton<IOfflineInformation>(offline ? new NoNetwork() : new OfflineInformation());
-
-        class NoNetwork : IOfflineInformation
-        {
-            public bool IsOnline => false;
         }
     }
 
@@ -98,27 +88,31 @@ namespace SignPad.Tests
         }
 
         [Fact]
+        public void TheUntouchedEmailFieldGetsTheEmailAlert()
+        {
+            var phone = Docs.Start();
+            phone.Run("pick signlist 0");
+
+            var screen = phone.Run("tap SelectBtn");
+
+            Assert.Contains("alert:  | Please enter a valid e-mail address.", screen);
+        }
+
+        [Fact]
         public void ApprovingOfflineWritesTheSignatureIntoTheStoredDocument()
         {
-            Docs.Offline(true);
-            try
-            {
-                var phone = Docs.Start(entry: d => { });
-                phone.Run("pick signlist 0");
-                phone.Run("tap AcceptConditionsLabel");
-                phone.Run("type UserId anna@example.org");
-                phone.Run("tap SelectBtn");
-                phone.Run("draw SignaturePad 1,1 5,5");
-                phone.Run("tap SignDoneBtn");
+            var phone = Docs.Start(entry: d => { });
+            phone.Run("network off");
+            phone.Run("pick signlist 0");
+            phone.Run("tap AcceptConditionsLabel");
+            phone.Run("type UserId anna@example.org");
+            phone.Run("tap SelectBtn");
+            phone.Run("draw SignaturePad 1,1 5,5");
+            phone.Run("tap SignDoneBtn");
 
-                var stored = Assert.Single(App.OfflineDb.GetDocuments);
-                Assert.Contains("<accepted>True</accepted>", Assert.Single(stored.SignatureList).SignatureText);
-                Assert.Contains("Partially signed by Bob", phone.Run("pick signlist 0"));
-            }
-            finally
-            {
-                Docs.Offline(false);
-            }
+            var stored = Assert.Single(App.OfflineDb.GetDocuments);
+            Assert.Contains("<accepted>True</accepted>", Assert.Single(stored.SignatureList).SignatureText);
+            Assert.Contains("Partially signed by Bob", phone.Run("pick signlist 0"));
         }
 
         [Fact]
@@ -137,22 +131,20 @@ namespace SignPad.Tests
         }
 
         [Theory]
-        [InlineData(SignResult.SIGNED, "\"code\":200")]
+        [InlineData(SignResult.SIGNED, "message: {\"code\":200")]
         [InlineData(SignResult.DENIED, "StatusMessageDeny Label: The document was not signed.")]
         [InlineData(SignResult.NOT_SIGNED, "StatusMessageDeny Label: The document was not signed.")]
         [InlineData(SignResult.PARTIALLY_SIGNED, "page: LandingPage")]
         public void TheTabletShowsThePadsResult(SignResult result, string expected)
         {
             var phone = Docs.Start("tablet");
-            var sent = new List<string>();
-            ((App)phone.App).MessageHandler = sent.Add;
             Assert.Contains("page: DocumentDetailsPageTablet", phone.Run("pick signlist 0"));
 
             phone.Run("draw SignaturePad 1,1 5,5");
             var pad = (Widget.SignPadView)phone.Find("SignaturePad");
             var screen = result == SignResult.SIGNED ? phone.Run("tap AcceptSignatureButton") : phone.Do(() => pad.Finish(result)) + phone.Screen();
 
-            Assert.Contains(expected, screen + string.Join("", sent));
+            Assert.Contains(expected, screen);
         }
     }
 }

@@ -54,14 +54,13 @@ namespace SignPad.Tests
         }
 
         [Fact]
-        public void StartURLOpensTheLinkOnlyOnceUserSettingsAreStored()
+        public void ALinkAtStartOpensOnlyAfterAnEarlierLogin()
         {
-            var phone = AppHost.Start();
-            phone.Do(() => App.StartURL("signpad://sign?ID=5&Action=sign"));
-            Assert.DoesNotContain("linkInfo", phone.Run("show"));
+            const string link = "signpad://sign?ID=5&Action=sign";
+            Assert.DoesNotContain("linkInfo", AppHost.Start(link: link).Run("show"));
 
-            App.OfflineDb.SaveUserSettings(new UserSettings { HostID = "host" });
-            phone.Do(() => App.StartURL("signpad://sign?ID=5&Action=sign"));
+            Docs.Start();
+            var phone = AppHost.Start(link: link, data: Xamarin.Essentials.FileSystem.AppDataDirectory);
             Assert.Contains("linkInfo Label: sign 5", phone.Run("show"));
         }
 
@@ -122,7 +121,7 @@ namespace SignPad.Tests
             phone.Run("back");
 
             phone.Run("tap closeButton");
-            Assert.Contains("page: SignQueriesPage", phone.Run("tap start_View"));
+            Assert.Contains("pagenumber Entry", phone.Run("tap start_View"));
         }
     }
 }

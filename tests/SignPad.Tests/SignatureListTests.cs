@@ -80,5 +80,19 @@ namespace SignPad.Tests
             Assert.Contains("noItemLabel Label: There are no open signature requests.", deleted);
             Assert.Contains("noItemLabel", phone.Run("tap refreshButton"));
         }
+
+        [Fact]
+        public void DeleteRemovesADocumentOpenedFromTheLandingList()
+        {
+            var phone = Docs.Start();
+            phone.Run("pick signlist 0");
+            phone.Run("back");
+            Assert.Contains("sessionPicker Picker: [-1]  (contract.pdf)", phone.Run("tap documentsButton"));
+
+            var deleted = phone.Run("tap deleteButton");
+
+            Assert.Contains("sessionPicker Picker: [-1]  ()", deleted);
+            Assert.Empty(App.OfflineDb.GetDocuments);
+        }
     }
 }

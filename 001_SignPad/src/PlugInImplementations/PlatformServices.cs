@@ -61,7 +61,7 @@ namespace SignPad.PlugInImplementations
 
     public class OfflineInformation : IOfflineInformation
     {
-        public bool IsOnline => System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+        public bool IsOnline => Xamarin.Essentials.Connectivity.NetworkAccess == Xamarin.Essentials.NetworkAccess.Internet;
     }
 
     public class ResourceService : IResourceService

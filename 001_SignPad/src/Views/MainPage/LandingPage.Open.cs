@@ -30,12 +30,13 @@ namespace SignPad.Views.MainPage
             if (!(e.CurrentSelection.FirstOrDefault() is SignatureDocument item))
                 return;
             signlist.SelectedItem = null;
+            var path = Path.Combine(FileSystem.AppDataDirectory, "Signatures", item.Name);
             var document = App.OfflineDb.GetDocuments.FirstOrDefault(d => d.PdfName == item.Name);
             if (document == null)
-                App.OfflineDb.AddDocument(document = new DocumentEntry { Id = item.Name, DocumentName = item.Name, PdfName = item.Name });
+                App.OfflineDb.AddDocument(document = new DocumentEntry { Id = item.Name, DocumentName = item.Name, PdfName = item.Name, PdfUri = path });
             var connector = new Connector { TemplateName = document.CompanyName, DocumentName = document.DocumentName, SignatoryName = document.SignatoryName, SenderName = document.SenderName, SenderMessage = document.SenderMessage };
             var result = new OpenSessionResponse { PDFSignedSigSis0Status = document.Status == AppConstants.StatusCodeFinished ? "SIGNED" : "NOTSIGNED", DeniedResult = document.Denied || document.Status == AppConstants.StatusCodeCanceled };
-            await OpenDocument(connector, result, document, File.ReadAllBytes(Path.Combine(FileSystem.AppDataDirectory, "Signatures", item.Name)));
+            await OpenDocument(connector, result, document, File.ReadAllBytes(path));
         }
 
         /// <summary>

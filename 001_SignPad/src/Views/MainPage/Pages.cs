@@ -15,9 +15,9 @@ namespace SignPad.Views.MainPage
     }
 
     /// <summary>
-    /// The start page of the signing queries.
+    /// The start page of the signing queries: the start-signing page.
     /// </summary>
-    public class SignQueriesPage : ContentPage
+    public class SignQueriesPage : StartSignPage
     {
         public SignQueriesPage()
         {
