@@ -121,7 +121,7 @@ namespace SignServer
             return new LoginResponse { UserToken = Guid.NewGuid().ToString("N"), HostID = "standin-host", HostName = "Stand-in signing host" };
         }
 
-        private CreateSessionResponse CreateSession(CreateSessionRequest request)
+        public CreateSessionResponse CreateSession(CreateSessionRequest request)
         {
             if (request.PDFDocumentData == null || request.PDFDocumentView == null)
                 throw new InvalidDataException("CreateSession needs the document and the viewer data.");
@@ -133,6 +133,7 @@ namespace SignServer
                 Viewer = request.PDFDocumentView
             };
             sessions[session.AccessCode] = session;
+            Console.WriteLine($"session {session.SigningID} created, access code {session.AccessCode}");
             return new CreateSessionResponse { SecureData = new SecureData { SigningID = session.SigningID, AccessCode = session.AccessCode } };
         }
 
@@ -158,6 +159,7 @@ namespace SignServer
             if (sent == null || sent != request.GetDigestHash())
                 throw new InvalidDataException("The request's digest does not match its fields.");
             session.Closed = true;
+            Console.WriteLine($"session {session.SigningID} closed, access code {session.AccessCode}");
             return new CloseSessionResponse();
         }
 

@@ -51,12 +51,7 @@ namespace SignPad.Tests
         [Fact]
         public async Task SessionIsCreatedOpenedAndClosedWithTheDeviceCertificate()
         {
-            var folder = Directory.CreateTempSubdirectory("cert").FullName;
-            using var rsa = RSA.Create(2048);
-            using var made = new CertificateRequest("CN=SignPad device", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1).CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
-            File.WriteAllBytes(Path.Combine(folder, "device.pfx"), made.Export(X509ContentType.Pfx, "pfx-pass"));
-            Environment.SetEnvironmentVariable("SIGNPAD_SIGNING_CERT_FILE", Path.Combine(folder, "device.pfx"));
-            Environment.SetEnvironmentVariable("SIGNPAD_SIGNING_CERT_PASSWORD", "pfx-pass");
+            using var made = UseDeviceCertificate();
             Environment.SetEnvironmentVariable("SIGNPAD_SERVICE_URL", $"http://127.0.0.1:{StartRecordingProxy(out var bodies)}/");
             try { AppHost.Start(); }
             finally { foreach (var name in new[] { "SIGNING_CERT_FILE", "SIGNING_CERT_PASSWORD", "SERVICE_URL" }) Environment.SetEnvironmentVariable("SIGNPAD_" + name, null); }
@@ -81,6 +76,18 @@ namespace SignPad.Tests
             Assert.True(signed.CheckSignature(made.GetRSAPublicKey()));
 
             repository.RemoveSignatures(new NorsadexMessageModel { NorsadexAccessCode = created.SecureData.AccessCode, SigningId = "1" }, new List<PageData>());
+        }
+
+        /// <summary>Makes a device certificate and points the signing-certificate settings at it.</summary>
+        public static X509Certificate2 UseDeviceCertificate()
+        {
+            var folder = Directory.CreateTempSubdirectory("cert").FullName;
+            using var rsa = RSA.Create(2048);
+            var made = new CertificateRequest("CN=SignPad device", rsa, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1).CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
+            File.WriteAllBytes(Path.Combine(folder, "device.pfx"), made.Export(X509ContentType.Pfx, "pfx-pass"));
+            Environment.SetEnvironmentVariable("SIGNPAD_SIGNING_CERT_FILE", Path.Combine(folder, "device.pfx"));
+            Environment.SetEnvironmentVariable("SIGNPAD_SIGNING_CERT_PASSWORD", "pfx-pass");
+            return made;
         }
 
         /// <summary>Forwards each SOAP call to the stand-in and keeps the request bodies.</summary>

@@ -19,7 +19,7 @@ namespace SignPad.Tests
     /// </summary>
     public static class Docs
     {
-        public const string Pdf = "%PDF-1.4\n1 0 obj << /Type /Pages /Count 2 /MediaBox [0 0 612 792] >> endobj\n2 0 obj << /Type /Page /Parent 1 0 R >> endobj\n3 0 obj << /Type /Page /Parent 1 0 R /MediaBox [0 0 842 595] >> endobj\n%%EOF\n";
+        public const string Pdf = "%PDF-1.4\n% <pdfaid:part>3</pdfaid:part>\n1 0 obj << /Type /Pages /Count 2 /MediaBox [0 0 612 792] >> endobj\n2 0 obj << /Type /Page /Parent 1 0 R >> endobj\n3 0 obj << /Type /Page /Parent 1 0 R /MediaBox [0 0 842 595] >> endobj\n%%EOF\n";
         public static StandInServer Server;
 
         public static Phone Start(string idiom = "phone", Action<DocumentEntry> entry = null)
@@ -68,23 +68,54 @@ namespace SignPad.Tests
             Assert.Contains("DocumentNameLabel Label: Contract", screen);
         }
 
-        [Fact]
-        public void ApprovingOnlineChecksTheEmailAndSendsTheApprovalAfterTheSignature()
+        /// <summary>Accepts the conditions, checks the e-mail, draws and signs the listed document online.</summary>
+        static string Approve(Phone phone)
         {
-            var phone = Docs.Start();
             phone.Run("pick signlist 0");
             phone.Run("tap AcceptConditionsLabel");
             phone.Run("type UserId anna.example.org");
-
             Assert.Contains("alert:  | Please enter a valid e-mail address.", phone.Run("tap SelectBtn"));
             phone.Run("type UserId anna@example.org");
             Assert.Contains("AcceptMessageDevice2 Label: Please sign to approve the document.", phone.Run("tap SelectBtn"));
             phone.Run("draw SignaturePad 1,1 5,5");
-            var screen = phone.Run("tap SignDoneBtn");
+            return phone.Run("tap SignDoneBtn");
+        }
 
-            Assert.Contains("page: LandingPage", screen);
-            Assert.Contains("<accepted>True</accepted>", Assert.Single(ResultHandler.Instance.Connector.SentMessages));
-            Assert.True(ResultHandler.Instance.IsStopped);
+        [Fact]
+        public void ApprovingOnlineClosesTheDocumentsSessionAndFinishesIt()
+        {
+            var console = Console.Out;
+            var printed = new StringWriter();
+            Console.SetOut(printed);
+            using var certificate = DataRepositoryTests.UseDeviceCertificate();
+            try
+            {
+                var phone = Docs.Start(entry: d => { });
+
+                Assert.Contains("page: LandingPage", Approve(phone));
+                Assert.Matches(@"session \d+ closed", printed.ToString());
+                Assert.Equal(2, Assert.Single(App.OfflineDb.GetDocuments).Status);
+                Assert.Contains("Already signed by Bob", phone.Run("pick signlist 0"));
+                phone.Run("back");
+                Assert.Contains("documentStatus Label: Status: Signed", phone.Run("tap documentsButton"));
+            }
+            finally
+            {
+                Console.SetOut(console);
+                Environment.SetEnvironmentVariable("SIGNPAD_SIGNING_CERT_FILE", null);
+            }
+        }
+
+        [Fact]
+        public void AnOnlineApprovalWithoutACertificateKeepsTheErrorAndStoresNothing()
+        {
+            var phone = Docs.Start();
+
+            Assert.Contains("page: DocumentDetailsPagePhone", Approve(phone));
+            Assert.Contains("SigningCertificate", ((Views.DocumentDetailsPagePhone)phone.CurrentPage).GeneralMessage);
+            var stored = Assert.Single(App.OfflineDb.GetDocuments);
+            Assert.Equal(0, stored.Status);
+            Assert.Empty(stored.SignatureList);
         }
 
         [Fact]

@@ -17,7 +17,7 @@ namespace SignPad.Tests
         PhoneHost.Phone OpenList()
         {
             var phone = AppHost.Start(prepare: d => { data = d; App.LoginToken = "token"; App.LoggedInHost = "host"; });
-            App.OfflineDb.AddDocument(new DocumentEntry { Id = "d1", PdfName = "contract.pdf", PdfUri = "file:///contract.pdf?v=1", StatusLabelText = "open",
+            App.OfflineDb.AddDocument(new DocumentEntry { Id = "d1", PdfName = "contract.pdf", PdfUri = "file:///contract.pdf?v=1",
                 Signatures = new List<SignatureEntry> { new SignatureEntry { SignerName = "Anna", Status = "New" }, new SignatureEntry { SignerName = "Ben", Status = "Signed" } } });
             App.OfflineDb.AddDocument(new DocumentEntry { Id = "d2", PdfName = "offer.pdf" });
             App.OfflineDb.AddDocument(new DocumentEntry { Id = "d3", PdfName = "old.pdf", Status = 3 });

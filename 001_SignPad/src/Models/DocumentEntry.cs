@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using LiteDB;
+using SignPad.Handlers;
 
 namespace SignPad.Models
 {
@@ -29,7 +30,11 @@ namespace SignPad.Models
         public string Result { get; set; } = "";
         public string PdfUri { get; set; } = "";
         public string PdfName { get; set; } = "";
-        public string StatusLabelText { get; set; } = "";
+        /// <summary>
+        /// The word for a finished or canceled document's status; empty for the others.
+        /// </summary>
+        public string StatusLabelText => Status == AppConstants.StatusCodeFinished ? AppConstants.SignatureStatusCodeFinished
+            : Status == AppConstants.StatusCodeCanceled ? AppConstants.SignatureStatusCodeCanceled : "";
         /// <summary>
         /// The store's key: another name for Id.
         /// </summary>

@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using System.Xml;
 using System.Xml.Linq;
+using SignPad.Handlers;
+using SignPad.Helpers;
 using SignPad.Models;
+using SignPad.Pdf;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
@@ -77,7 +79,8 @@ namespace SignPad.Util
     }
 
     /// <summary>
-    /// The document of the signing job as its sender gave it, and the messages sent for it.
+    /// The document of the signing job as its sender gave it, with its session's model and its
+    /// stored entry (null for a link's session).
     /// </summary>
     public class Connector
     {
@@ -97,10 +100,8 @@ namespace SignPad.Util
         /// </summary>
         public string SignatureState { get; set; } = "";
 
-        /// <summary>
-        /// The sign_approve messages accepted for this job, oldest first.
-        /// </summary>
-        public List<string> SentMessages { get; } = new List<string>();
+        public NorsadexMessageModel Model { get; set; }
+        public DocumentEntry Document { get; set; }
 
         public string GetTemplateName() => TemplateName;
         public string GetDocumentName() => DocumentName;
@@ -122,8 +123,10 @@ namespace SignPad.Util
 
         /// <summary>
         /// Sends a sign_approve message (accepted and signature elements). A message that is not
-        /// one has errors and changes nothing; otherwise the document is approved, or denied when
-        /// accepted is not "True".
+        /// one has errors and changes nothing. An approval closes the job's session with the
+        /// message among the document's signatures; a refusal of the session's checks, the
+        /// certificate or the service is an error, and nothing is stored. Once closed, the stored
+        /// document is finished. When accepted is not "True" the document is denied instead.
         /// </summary>
         public SignApproveResponse SignApprove(string message)
         {
@@ -137,13 +140,26 @@ namespace SignPad.Util
                     errors.Add("The message has no accepted element.");
                 if (xml.Element("signature") == null)
                     errors.Add("The message has no signature element.");
-                if (errors.Count == 0)
+                if (errors.Count == 0 && (string)xml.Element("accepted") == bool.TrueString)
                 {
-                    SentMessages.Add(message);
-                    SignatureState = SignatoryName + ((string)xml.Element("accepted") == bool.TrueString ? "|approve" : "|deny");
+                    var document = Document ?? new DocumentEntry();
+                    SignatureWriter.WriteOffline(document, message);
+                    AsyncHelper.RunSync(() => App.Repository.CloseSession(Model, document));
+                    if (Document != null)
+                        DocumentManager.CloseOrCancelSigningDocument(Document.Id, AppConstants.StatusCodeFinished, null);
+                    SignatureState = SignatoryName + "|approve";
+                }
+                else if (errors.Count == 0)
+                {
+                    if (Document != null)
+                    {
+                        Document.Denied = true;
+                        App.OfflineDb.UpdateDocument(Document);
+                    }
+                    SignatureState = SignatoryName + "|deny";
                 }
             }
-            catch (XmlException ex)
+            catch (Exception ex)
             {
                 errors.Add(ex.Message);
             }

@@ -22,8 +22,8 @@ namespace SignPad.Views.MainPage
     public partial class LandingPage
     {
         /// <summary>
-        /// A document of the list: its PDF in "Signatures", signed offline as the stored entry of that name
-        /// (stored at its first opening).
+        /// A document of the list: its PDF in "Signatures", signed as the stored entry of that name
+        /// (stored at its first opening): offline into the entry, online in a session made of the PDF.
         /// </summary>
         private async void Handle_DocumentSelected(object sender, SelectionChangedEventArgs e)
         {
@@ -34,9 +34,10 @@ namespace SignPad.Views.MainPage
             var document = App.OfflineDb.GetDocuments.FirstOrDefault(d => d.PdfName == item.Name);
             if (document == null)
                 App.OfflineDb.AddDocument(document = new DocumentEntry { Id = item.Name, DocumentName = item.Name, PdfName = item.Name, PdfUri = path });
-            var connector = new Connector { TemplateName = document.CompanyName, DocumentName = document.DocumentName, SignatoryName = document.SignatoryName, SenderName = document.SenderName, SenderMessage = document.SenderMessage };
+            var data = File.ReadAllBytes(path);
+            var connector = new Connector { TemplateName = document.CompanyName, DocumentName = document.DocumentName, SignatoryName = document.SignatoryName, SenderName = document.SenderName, SenderMessage = document.SenderMessage, Model = new NorsadexMessageModel { DocumentData = data, ViewerData = data }, Document = document };
             var result = new OpenSessionResponse { PDFSignedSigSis0Status = document.Status == AppConstants.StatusCodeFinished ? "SIGNED" : "NOTSIGNED", DeniedResult = document.Denied || document.Status == AppConstants.StatusCodeCanceled };
-            await OpenDocument(connector, result, document, File.ReadAllBytes(path));
+            await OpenDocument(connector, result, document, data);
         }
 
         /// <summary>
@@ -48,7 +49,7 @@ namespace SignPad.Views.MainPage
             try
             {
                 var opened = await App.Repository.OpenSession(link);
-                await OpenDocument(new Connector { DocumentName = link.Info }, opened.Item1, null, link.DocumentData);
+                await OpenDocument(new Connector { DocumentName = link.Info, Model = link }, opened.Item1, null, link.DocumentData);
             }
             catch (Exception ex)
             {
@@ -58,7 +59,8 @@ namespace SignPad.Views.MainPage
 
         /// <summary>
         /// Starts the signing job and shows its details: the tablet's page (modal) on a tablet, else the phone's.
-        /// A stored document is signed offline; with signatures already written it is partially signed.
+        /// A stored document is the job's entry, signed offline into it when the phone is offline; with
+        /// signatures already written it is partially signed.
         /// </summary>
         private Task OpenDocument(Connector connector, OpenSessionResponse result, DocumentEntry document, byte[] pdfData)
         {
