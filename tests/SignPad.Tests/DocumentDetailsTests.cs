@@ -68,7 +68,7 @@ namespace SignPad.Tests
             Assert.Contains("DocumentNameLabel Label: Contract", screen);
         }
 
-        /// <summary>Accepts the conditions, checks the e-mail, draws and signs the listed document online.</summary>
+        /// <summary>Accepts the conditions, checks the e-mail, draws and signs the listed document.</summary>
         static string Approve(Phone phone)
         {
             phone.Run("pick signlist 0");
@@ -134,12 +134,7 @@ namespace SignPad.Tests
         {
             var phone = Docs.Start(entry: d => { });
             phone.Run("network off");
-            phone.Run("pick signlist 0");
-            phone.Run("tap AcceptConditionsLabel");
-            phone.Run("type UserId anna@example.org");
-            phone.Run("tap SelectBtn");
-            phone.Run("draw SignaturePad 1,1 5,5");
-            phone.Run("tap SignDoneBtn");
+            Approve(phone);
 
             var stored = Assert.Single(App.OfflineDb.GetDocuments);
             Assert.Contains("<accepted>True</accepted>", Assert.Single(stored.SignatureList).SignatureText);
