@@ -33,6 +33,7 @@ namespace SignPad.Tests
                 Server = StandInServer.Start(port, new Dictionary<string, string> { ["anna"] = "secret" });
             }
             Environment.SetEnvironmentVariable("SIGNPAD_SERVICE_URL", Server.BaseAddress);
+            Phone.InitPlatform(idiom); // App's statics need Forms even when this is the first test
             App.LoginToken = null; // logged out and idle, as at a fresh start
             App.InProgress = false;
             var phone = AppHost.Start(idiom, data => File.WriteAllText(Directory.CreateDirectory(Path.Combine(data, "Signatures")).FullName + "/contract.pdf", Pdf));

@@ -37,20 +37,17 @@ namespace SignPad.Tests
         }
 
         [Fact]
-        public void ALinkWhileAProcedureRunsGetsTheBusyAlert()
+        public void ALinkWhileADocumentsDetailsShowGetsTheBusyAlertAndOpensAfterBack()
         {
-            var phone = AppHost.Start();
-            App.InProgress = true;
-            try
-            {
-                var screen = phone.Run("open signpad://sign?ID=1&Action=sign");
-                Assert.Contains("alert: BUSY!", screen);
-                Assert.DoesNotContain("linkInfo", screen);
-            }
-            finally
-            {
-                App.InProgress = false;
-            }
+            var phone = Docs.Start();
+            phone.Run("pick signlist 0");
+
+            var screen = phone.Run("open signpad://sign?ID=1&Action=sign");
+            Assert.Contains("alert: BUSY!", screen);
+            Assert.DoesNotContain("linkInfo", screen);
+
+            phone.Run("back");
+            Assert.Contains("linkInfo Label: sign 1", phone.Run("open signpad://sign?ID=1&Action=sign"));
         }
 
         [Fact]

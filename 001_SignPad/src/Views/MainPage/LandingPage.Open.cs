@@ -75,6 +75,15 @@ namespace SignPad.Views.MainPage
         }
 
         /// <summary>
+        /// Back on the landing page, by Back or once the details closed, the signing job is over.
+        /// </summary>
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            ResultHandler.Instance.ProcessStopTheProcess();
+        }
+
+        /// <summary>
         /// The shop: one item a sign package, priced as the store gives it.
         /// </summary>
         private async void Handle_OpenPurchaseClicked(object sender, EventArgs e)
