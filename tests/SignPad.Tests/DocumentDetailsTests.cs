@@ -70,7 +70,7 @@ namespace SignPad.Tests
         }
 
         /// <summary>Accepts the conditions, checks the e-mail, draws and signs the listed document.</summary>
-        static string Approve(Phone phone)
+        internal static string Approve(Phone phone)
         {
             phone.Run("pick signlist 0");
             phone.Run("tap AcceptConditionsLabel");

@@ -10,89 +10,94 @@ namespace SignPad.Tests
     [Collection("Phone")]
     public class SignatureListTests : IDisposable
     {
-        string data;
-
-        // Logged in, with two open documents (one with two signatures, one with none) and one of
-        // status 3 in the offline store; the documents menu opens the list.
-        PhoneHost.Phone OpenList()
+        // Logged in, with contract.pdf signed offline on its details page (its row: anna@example.org,
+        // in progress); the network is back on.
+        static PhoneHost.Phone SignedOffline()
         {
-            var phone = AppHost.Start(prepare: d => { data = d; App.LoginToken = "token"; App.LoggedInHost = "host"; });
-            App.OfflineDb.AddDocument(new DocumentEntry { Id = "d1", PdfName = "contract.pdf", PdfUri = "file:///contract.pdf?v=1",
-                Signatures = new List<SignatureEntry> { new SignatureEntry { SignerName = "Anna", Status = "New" }, new SignatureEntry { SignerName = "Ben", Status = "Signed" } } });
-            App.OfflineDb.AddDocument(new DocumentEntry { Id = "d2", PdfName = "offer.pdf" });
-            App.OfflineDb.AddDocument(new DocumentEntry { Id = "d3", PdfName = "old.pdf", Status = 3 });
+            var phone = Docs.Start();
+            phone.Run("network off");
+            DocumentDetailsTests.Approve(phone);
+            phone.Run("network on");
             return phone;
         }
 
         public void Dispose()
         {
-            App.LoginToken = App.LoggedInHost = null;
             App.USIGN = false;
+            Environment.SetEnvironmentVariable("SIGNPAD_SIGNING_CERT_FILE", null);
         }
 
         static DocumentEntry Stored(string id) => App.OfflineDb.GetDocuments.FirstOrDefault(x => x.Id == id);
 
         [Fact]
-        public void TheDocumentsMenuListsTheStoreAndFiltersSearchesAndSigns()
+        public void TheDocumentsMenuListsTheSignaturesWrittenAndFiltersSearchesAndSigns()
         {
-            var phone = OpenList();
+            var phone = SignedOffline();
 
             var list = phone.Run("tap documentsButton");
             Assert.Contains("page: SignatureListPage", list);
-            Assert.Contains("sessionPicker Picker: [-1]  (contract.pdf | offer.pdf | old.pdf)", list);
-            Assert.Contains("docList CollectionView: 2 items\n    - 0: Anna | New\n    - 1: Ben | Signed", list);
-            Assert.DoesNotContain("noItemLabel", list);
+            Assert.Contains("sessionPicker Picker: [-1]  (contract.pdf)", list);
+            Assert.Contains("docList CollectionView: 1 items\n    - 0: anna@example.org | In Progress", list);
 
-            Assert.Contains("docList CollectionView: 1 items\n    - 0: Ben", phone.Run("tap signedButton"));
-            phone.Run("tap newButton");
-            phone.Run("tap searchButton");
-            phone.Run("type search ann");
-            Assert.Contains("docList CollectionView: 1 items\n    - 0: Anna", phone.Run("tap searchButton"));
             Assert.Contains("docList CollectionView: 0 items", phone.Run("tap signedButton"));
+            Assert.Contains("docList CollectionView: 1 items", phone.Run("tap inprogressButton"));
+            phone.Run("tap searchButton");
+            phone.Run("type search ANNA");
+            Assert.Contains("docList CollectionView: 1 items\n    - 0: anna@example.org", phone.Run("tap searchButton"));
+            phone.Run("tap searchButton");
+            phone.Run("type search ben");
+            Assert.Contains("docList CollectionView: 0 items", phone.Run("tap searchButton"));
 
             Assert.Contains("page: SignaturePage", phone.Run("tap signButton"));
             phone.Run("draw signPad 10,10 60,40 120,20");
             Assert.Contains("page: SignatureListPage", phone.Run("tap acceptButton"));
             App.USIGN = true;
             phone.Run("tap signButton");
-            Assert.Equal("d1", App.SelectedDocument.DocumentId);
+            Assert.Equal("contract.pdf", App.SelectedDocument.DocumentId);
         }
 
         [Fact]
-        public void CloseCancelAndDeleteChangeTheStoreUntilOnlyStatus3IsLeft()
+        public void CloseAtTheServiceCancelAndDeleteChangeTheStoreUntilOnlyStatus3IsLeft()
         {
-            var phone = OpenList();
+            var console = Console.Out;
+            var printed = new StringWriter();
+            using var certificate = DataRepositoryTests.UseDeviceCertificate();
+            var phone = SignedOffline();
+            App.OfflineDb.AddDocument(new DocumentEntry { Id = "d2", PdfName = "offer.pdf" });
+            App.OfflineDb.AddDocument(new DocumentEntry { Id = "d3", PdfName = "old.pdf", Status = 3 });
             phone.Run("tap documentsButton");
-            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(data, "Signatures")).FullName, "contract.pdf"), "pdf");
 
             phone.Run("pick sessionPicker 0");
-            Assert.Contains("- 0: Anna | Signed\n    - 1: Ben | Signed", phone.Run("tap closeSessionsButton"));
-            Assert.Equal(2, Stored("d1").Status);
+            Console.SetOut(printed);
+            try { Assert.Contains("- 0: anna@example.org | Signed", phone.Run("tap closeSessionsButton")); }
+            finally { Console.SetOut(console); }
+            Assert.Matches(@"session \d+ closed", printed.ToString());
+            Assert.Equal(2, Stored("contract.pdf").Status);
             phone.Run("pick sessionPicker 1");
             var canceled = phone.Run("tap cancelSessionsButton");
             Assert.Equal(3, Stored("d2").Status);
             Assert.DoesNotContain("noItemLabel", canceled);
 
             var deleted = phone.Run("tap deleteButton");
-            Assert.Null(Stored("d1"));
-            Assert.True(File.Exists(Path.Combine(data, "Signed", "contract.pdf")));
+            Assert.Null(Stored("contract.pdf"));
+            Assert.True(File.Exists(Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, "Signed", "contract.pdf")));
             Assert.Contains("sessionPicker Picker: [-1]  (offer.pdf | old.pdf)", deleted);
             Assert.Contains("noItemLabel Label: There are no open signature requests.", deleted);
             Assert.Contains("noItemLabel", phone.Run("tap refreshButton"));
         }
 
         [Fact]
-        public void DeleteRemovesADocumentOpenedFromTheLandingList()
+        public void ARefusedCloseIsShownAndTheDocumentStaysOpen()
         {
-            var phone = Docs.Start();
-            phone.Run("pick signlist 0");
-            phone.Run("back");
-            Assert.Contains("sessionPicker Picker: [-1]  (contract.pdf)", phone.Run("tap documentsButton"));
+            var phone = SignedOffline();
+            phone.Run("tap documentsButton");
+            phone.Run("pick sessionPicker 0");
 
-            var deleted = phone.Run("tap deleteButton");
+            var screen = phone.Run("tap closeSessionsButton");
 
-            Assert.Contains("sessionPicker Picker: [-1]  ()", deleted);
-            Assert.Empty(App.OfflineDb.GetDocuments);
+            Assert.Contains("alert: Signature list | The resource 'SigningCertificate'", screen);
+            Assert.Contains("- 0: anna@example.org | In Progress", screen);
+            Assert.Equal(0, Stored("contract.pdf").Status);
         }
     }
 }

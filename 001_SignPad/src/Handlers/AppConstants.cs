@@ -17,5 +17,6 @@ namespace SignPad.Handlers
         // The words the list's status filter compares with.
         public const string SignatureStatusCodeFinished = "Signed";
         public const string SignatureStatusCodeCanceled = "Canceled";
+        public const string SignatureStatusCodeInProgress = "In Progress";
     }
 }

@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Xml.Linq;
 using SignPad.DataAccess;
+using SignPad.Handlers;
 using SignPad.Models;
 using Xamarin.Essentials;
 
@@ -10,12 +13,16 @@ namespace SignPad.Pdf
     {
         /// <summary>
         /// Adds the message to the document's signatures, which are sent when its session is
-        /// closed.
+        /// closed, and its row to those the list shows: the signatory's e-mail that the message
+        /// names, the date, in progress until the document is closed or canceled.
         /// </summary>
         public static void WriteOffline(DocumentEntry document, string message)
         {
             document.SignatureList = document.SignatureList ?? new List<SignatureCloseEntry>();
             document.SignatureList.Add(new SignatureCloseEntry { SignatureIndex = document.SignatureList.Count, SignatureText = message });
+            document.Signatures = document.Signatures ?? new List<SignatureEntry>();
+            var signer = (string)XElement.Parse(message).Element("signatory")?.Attribute("email") ?? "";
+            document.Signatures.Add(new SignatureEntry { Id = document.Signatures.Count.ToString(), SignerName = signer, SignatureDate = DateTime.Now, Status = AppConstants.SignatureStatusCodeInProgress });
         }
 
         /// <summary>

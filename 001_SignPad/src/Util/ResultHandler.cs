@@ -126,7 +126,7 @@ namespace SignPad.Util
         /// one has errors and changes nothing. An approval closes the job's session with the
         /// message among the document's signatures; a refusal of the session's checks, the
         /// certificate or the service is an error, and nothing is stored. Once closed, the stored
-        /// document is finished. When accepted is not "True" the document is denied instead.
+        /// document is stored with the signature and finished. When accepted is not "True" the document is denied instead.
         /// </summary>
         public SignApproveResponse SignApprove(string message)
         {
@@ -146,7 +146,10 @@ namespace SignPad.Util
                     SignatureWriter.WriteOffline(document, message);
                     AsyncHelper.RunSync(() => App.Repository.CloseSession(Model, document));
                     if (Document != null)
+                    {
+                        SaveOfflineSignature(Document);
                         DocumentManager.CloseOrCancelSigningDocument(Document.Id, AppConstants.StatusCodeFinished, null);
+                    }
                     SignatureState = SignatoryName + "|approve";
                 }
                 else if (errors.Count == 0)

@@ -1,7 +1,12 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Newtonsoft.Json;
 using SignPad.Handlers;
+using SignPad.Models;
 using Xamarin.Forms;
 
 namespace SignPad.ViewModels
@@ -34,15 +39,33 @@ namespace SignPad.ViewModels
         }
 
         /// <summary>
-        /// Closes (or, with cancel, cancels) the document of each given session in the offline
-        /// store through Refresh, which reloads the list; no session, no reload.
+        /// With cancel, cancels the document of each given session in the offline store. Else
+        /// closes each session at the signing service with its document's signatures and file,
+        /// then finishes the document with the service's result; a refused close is shown and
+        /// leaves its document open. Each goes through Refresh, which reloads the list; no
+        /// session, no reload.
         /// </summary>
-        public Task CloseOpenSessions(List<string> sessionIds, bool cancel)
+        public async Task CloseOpenSessions(List<string> sessionIds, bool cancel)
         {
-            var status = cancel ? AppConstants.StatusCodeCanceled : AppConstants.StatusCodeFinished;
             foreach (var sessionId in sessionIds)
-                Refresh(sessionId, null, status);
-            return Task.CompletedTask;
+            {
+                if (cancel)
+                {
+                    Refresh(sessionId, null, AppConstants.StatusCodeCanceled);
+                    continue;
+                }
+                try
+                {
+                    var document = App.OfflineDb.GetDocuments.First(x => x.Id == sessionId);
+                    var data = File.ReadAllBytes(document.PdfUri);
+                    var response = await App.Repository.CloseSession(new NorsadexMessageModel { DocumentData = data, ViewerData = data }, document);
+                    Refresh(sessionId, JsonConvert.SerializeObject(response), AppConstants.StatusCodeFinished);
+                }
+                catch (Exception ex)
+                {
+                    RaiseMessageBox_Ext(AppConstants.SignatureListMessageText, ex.Message, AppConstants.SignatureListMsgTypeError);
+                }
+            }
         }
     }
 }

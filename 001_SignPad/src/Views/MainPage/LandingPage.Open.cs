@@ -60,11 +60,11 @@ namespace SignPad.Views.MainPage
         /// <summary>
         /// Starts the signing job and shows its details: the tablet's page (modal) on a tablet, else the phone's.
         /// A stored document is the job's entry, signed offline into it when the phone is offline; with
-        /// signatures already written it is partially signed.
+        /// signatures already written and neither finished nor canceled, it is partially signed.
         /// </summary>
         private Task OpenDocument(Connector connector, OpenSessionResponse result, DocumentEntry document, byte[] pdfData)
         {
-            var putAside = document?.SignatureList?.Count > 0;
+            var putAside = document?.SignatureList?.Count > 0 && document.Status != AppConstants.StatusCodeFinished && document.Status != AppConstants.StatusCodeCanceled;
             connector.SignatureState = result.PDFSignedSigSis0Status == "SIGNED" ? connector.SignatoryName + "|approve" : result.DeniedResult || result.PDFSignedSigSis0Status == "DENIED" ? connector.SignatoryName + "|deny" : "";
             ResultHandler.Instance.Start(connector, document == null ? null : new OfflineSign { Value = true });
             if (Device.Idiom != TargetIdiom.Tablet)
