@@ -36,6 +36,7 @@ public class Phone
         Device.SetIdiom(tablet ? TargetIdiom.Tablet : TargetIdiom.Phone);
         Device.Info = new PhoneInfo(tablet);
         Xamarin.Essentials.Connectivity.NetworkAccess = Xamarin.Essentials.NetworkAccess.Internet; // the network is on at start
+        Xamarin.Essentials.FilePicker.Pick = () => Show("picker: choose a file"); // the next answer is its path
         if (_platformReady) return;
         _platformReady = true;
         Device.PlatformServices = new PhoneServices();

@@ -1,6 +1,5 @@
-using System.Text;
+using System.IO;
 using Plugin.InAppBilling;
-using SignPad.Controls;
 using SignPad.Views;
 using Syncfusion.SfPdfViewer.XForms;
 using Xamarin.Essentials;
@@ -35,13 +34,17 @@ namespace SignPad.Tests
         }
 
         [Fact]
-        public void ThePreviewShowsOnlyPagesOfTheDocument()
+        public void ThePreviewShowsOnlyPagesOfTheUploadedDocument()
         {
-            var phone = AppHost.Start();
-            var page = new StartSignPage { DocumentHandler = new DocumentHandler(Encoding.ASCII.GetBytes(Docs.Pdf)) };
-            phone.Do(() => phone.App.MainPage.Navigation.PushAsync(page));
+            var phone = Docs.Start();
+            phone.Run("tap start_View");
+            var page = (StartSignPage)phone.CurrentPage;
+            Assert.Contains("picker: choose a file", phone.Run("tap uploadButton"));
+            Assert.DoesNotContain("pdfView", phone.Run("type pagenumber 2"));
 
-            Assert.Contains("pdfView ContentView", phone.Run("type pagenumber 2"));
+            var pdf = Path.Combine(FileSystem.AppDataDirectory, "Signatures", "contract.pdf");
+            phone.Run("answer " + pdf);
+            Assert.Contains("pdfView ContentView", phone.Run("tap uploadButton"));
             foreach (var text in new[] { "0", "5", "x" })
                 phone.Run("type pagenumber " + text);
 

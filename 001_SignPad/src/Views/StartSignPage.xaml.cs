@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 using Xamarin.Forms;
 using Xamarin.Essentials;
@@ -132,8 +133,22 @@ namespace SignPad.Views
 
         }
 
+        /// <summary>
+        /// The PDF picked on the phone becomes the page's document, shown at the page already
+        /// typed; a cancelled pick changes nothing.
+        /// </summary>
         private async void Upload_Clicked(object sender, EventArgs e)
         {
+            var file = await FilePicker.PickAsync();
+            if (file == null)
+                return;
+            using (var stream = await file.OpenReadAsync())
+            using (var data = new MemoryStream())
+            {
+                await stream.CopyToAsync(data);
+                DocumentHandler = new DocumentHandler(data.ToArray());
+            }
+            GetNthPage();
         }
 
         private async void Search_Clicked(object sender, EventArgs e)
