@@ -126,7 +126,8 @@ namespace SignPad.Util
         /// one has errors and changes nothing. An approval closes the job's session with the
         /// message among the document's signatures; a refusal of the session's checks, the
         /// certificate or the service is an error, and nothing is stored. Once closed, the stored
-        /// document is stored with the signature and finished. When accepted is not "True" the document is denied instead.
+        /// document is stored with the signature and finished. When accepted is not "True" the
+        /// document is denied instead.
         /// </summary>
         public SignApproveResponse SignApprove(string message)
         {
