@@ -36,11 +36,11 @@ public class Phone
         Device.SetIdiom(tablet ? TargetIdiom.Tablet : TargetIdiom.Phone);
         Device.Info = new PhoneInfo(tablet);
         Xamarin.Essentials.Connectivity.NetworkAccess = Xamarin.Essentials.NetworkAccess.Internet; // the network is on at start
-        Xamarin.Essentials.FilePicker.Pick = () => Show("picker: choose a file"); // the next answer is its path
         if (_platformReady) return;
         _platformReady = true;
         Device.PlatformServices = new PhoneServices();
         DependencyService.Register<ISystemResourcesProvider, PhoneResources>();
+        Xamarin.Essentials.FilePicker.Pick = () => Show("picker: choose a file"); // the next answer is its path
         Loop.Report = Print;
         MessagingCenter.Subscribe<Page, AlertArguments>(Subscriber, Page.AlertSignalName, (_, a) =>
             a.SetResult(Show($"alert: {a.Title} | {a.Message} | {string.Join(" / ", new[] { a.Accept, a.Cancel }.Where(b => b != null))}") is { } t && t == a.Accept));
