@@ -159,7 +159,7 @@ namespace SignServer
             if (sent == null || sent != request.GetDigestHash())
                 throw new InvalidDataException("The request's digest does not match its fields.");
             session.Closed = true;
-            Console.WriteLine($"session {session.SigningID} closed, access code {session.AccessCode}");
+            Console.WriteLine($"session {session.SigningID} closed with {request.Signatures?.Length ?? 0} signature(s), access code {session.AccessCode}");
             return new CloseSessionResponse();
         }
 

@@ -28,6 +28,14 @@ namespace SignPad.Tests
 
         static DocumentEntry Stored(string id) => App.OfflineDb.GetDocuments.FirstOrDefault(x => x.Id == id);
 
+        // Close selected doesn't wait for the service's answer, so the screen is read again until it shows the text.
+        static string CloseSelected(PhoneHost.Phone phone, string text)
+        {
+            var screen = phone.Run("tap closeSessionsButton");
+            for (int i = 0; i < 200 && !screen.Contains(text); i++) screen += phone.Run("show");
+            return screen;
+        }
+
         [Fact]
         public void TheDocumentsMenuListsTheSignaturesWrittenAndFiltersSearchesAndSigns()
         {
@@ -68,9 +76,9 @@ namespace SignPad.Tests
 
             phone.Run("pick sessionPicker 0");
             Console.SetOut(printed);
-            try { Assert.Contains("- 0: anna@example.org | Signed", phone.Run("tap closeSessionsButton")); }
+            try { Assert.Contains("- 0: anna@example.org | Signed", CloseSelected(phone, "| Signed")); }
             finally { Console.SetOut(console); }
-            Assert.Matches(@"session \d+ closed", printed.ToString());
+            Assert.Matches(@"session \d+ closed with 1 signature", printed.ToString());
             Assert.Equal(2, Stored("contract.pdf").Status);
             phone.Run("pick sessionPicker 1");
             var canceled = phone.Run("tap cancelSessionsButton");
@@ -92,7 +100,7 @@ namespace SignPad.Tests
             phone.Run("tap documentsButton");
             phone.Run("pick sessionPicker 0");
 
-            var screen = phone.Run("tap closeSessionsButton");
+            var screen = CloseSelected(phone, "alert:");
 
             Assert.Contains("alert: Signature list | The resource 'SigningCertificate'", screen);
             Assert.Contains("- 0: anna@example.org | In Progress", screen);

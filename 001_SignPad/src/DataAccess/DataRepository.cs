@@ -199,7 +199,8 @@ namespace SignPad.DataAccess
             var Request = new CloseSessionRequest
             {
                 SecureData = createResponse.SecureData,
-                SigningOptions = SigningOption.Default | SigningOption.Paging | SigningOption.SigningPage
+                SigningOptions = SigningOption.Default | SigningOption.Paging | SigningOption.SigningPage,
+                Signatures = signatureList.ToArray()
             };
 
 

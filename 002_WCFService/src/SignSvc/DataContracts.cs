@@ -220,6 +220,7 @@ namespace WCFService.SignSvc {
         private byte[] DigitalCertificateSerialNumberField;
         private System.Xml.XmlElement XMLDSigSignatureField;
         private string DigestHashField;
+        private SignatureCloseData[] SignaturesField;
 
         [DataMember]
         public SecureData SecureData {
@@ -249,6 +250,12 @@ namespace WCFService.SignSvc {
         public string DigestHash {
             get { return this.DigestHashField; }
             set { if ((object.ReferenceEquals(this.DigestHashField, value) != true)) { this.DigestHashField = value; this.RaisePropertyChanged("DigestHash"); } }
+        }
+
+        [DataMember]
+        public SignatureCloseData[] Signatures {
+            get { return this.SignaturesField; }
+            set { if ((object.ReferenceEquals(this.SignaturesField, value) != true)) { this.SignaturesField = value; this.RaisePropertyChanged("Signatures"); } }
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
