@@ -18,11 +18,10 @@ namespace SignPad.Helpers
             MessagingCenter.Unsubscribe<MessagingCenterAlert>(Xamarin.Forms.Application.Current, Utility.ConstantsUtility.AlertMessage);
             MessagingCenter.Subscribe<MessagingCenterAlert>(
                                                 Xamarin.Forms.Application.Current, Utility.ConstantsUtility.AlertMessage,
-                                                (msgCenterAlert) =>
+                                                async (msgCenterAlert) =>
                                                 {
-                                                    // Not awaited, so OnCompleted runs right after the
-                                                    // alert appears, not after the user dismisses it.
-                                                    Xamarin.Forms.Application.Current.MainPage.DisplayAlert(
+                                                    // OnCompleted runs once the user dismisses the alert.
+                                                    await Xamarin.Forms.Application.Current.MainPage.DisplayAlert(
                                                                                                     msgCenterAlert._Title,
                                                                                                     msgCenterAlert._Message,
                                                                                                     msgCenterAlert._Cancel);

@@ -102,10 +102,11 @@ namespace SignPad.Views
 
         public void StartSignWithNoAcceptMsg()
         {
-            // Each call adds a subscription for this page; a click from any SignaturePage toggles
-            // the checkbox and pops this page.
+            // The next click from any SignaturePage toggles the checkbox and pops this page once:
+            // it ends every subscription of this page, however often this was called.
             MessagingCenter.Subscribe<SignaturePage>(this, AppConfigKey.OnGeneralClicked, sender =>
             {
+                MessagingCenter.Unsubscribe<SignaturePage>(this, AppConfigKey.OnGeneralClicked);
                 ExecuteCheckConditions();
                 MainThread.BeginInvokeOnMainThread(async () => { await Navigation.PopAsync(); });
             });
