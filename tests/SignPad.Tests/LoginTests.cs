@@ -15,6 +15,7 @@ namespace SignPad.Tests
 
         public LoginTests()
         {
+            PhoneHost.Phone.InitPlatform(); // App's statics need the platform, also when these tests run alone
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
