@@ -10,7 +10,6 @@ using Rg.Plugins.Popup.Services;
 using SignPad.Interfaces;
 using SignPad.Views;
 using SignPad.Models;
-using System.Runtime.CompilerServices;
 
 
 #endregion
@@ -45,7 +44,6 @@ namespace SignPad.DataAccess
 			private set { _IsBusy = value; }
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public CallbackService(string url, string OfflinePdfUri = null)
 		{
 			this.Url = url;
@@ -58,7 +56,6 @@ namespace SignPad.DataAccess
 		/// Unhooks itself and disposes the shared client so the next request has to create a new
 		/// one.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void download_completed(object sender, DownloadStringCompletedEventArgs e)
 		{
 			client.DownloadStringCompleted -= download_completed;
@@ -67,7 +64,6 @@ namespace SignPad.DataAccess
 		}
 
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetBasicAuthCredentials(WebClient client)
 		{
 

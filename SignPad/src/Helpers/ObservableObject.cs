@@ -18,7 +18,6 @@ namespace SignPad.Helpers
 	{
 		public event PropertyChangedEventHandler PropertyChanged;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected void OnPropertyChanged([CallerMemberName] string propertyName = "") => PropertyChanged?.Invoke(
 			this,
 			new PropertyChangedEventArgs(propertyName));

@@ -5,7 +5,6 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -20,7 +19,6 @@ namespace SignPad.Helpers
 	public class ObservableRangeCollection<T> : ObservableCollection<T>
 	{
 		/// <summary>Initializes a new instance of the <see cref="ObservableRangeCollection{T}" /> class.</summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ObservableRangeCollection()
 			: base()
 		{
@@ -28,7 +26,6 @@ namespace SignPad.Helpers
 
 		/// <summary>Initializes a new instance of the <see cref="ObservableRangeCollection{T}" /> class.</summary>
 		/// <param name="collection">A collection the items will be taking from.</param>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ObservableRangeCollection(IEnumerable<T> collection)
 			: base(collection)
 		{
@@ -38,7 +35,6 @@ namespace SignPad.Helpers
 		/// </summary>
 		/// <param name="collection">Collection.</param>
 		/// <param name="notificationMode">Notification mode.</param>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void AddRange(IEnumerable<T> collection, NotifyCollectionChangedAction notificationMode = NotifyCollectionChangedAction.Add)
 		{
 
@@ -91,7 +87,6 @@ namespace SignPad.Helpers
 		/// Removes the range.
 		/// </summary>
 		/// <param name="collection">Collection.</param>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void RemoveRange(IEnumerable<T> collection)
 		{
 			if(collection == null)
@@ -121,7 +116,6 @@ namespace SignPad.Helpers
 		/// Replace the specified item.
 		/// </summary>
 		/// <param name="item">Item.</param>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Replace(T item)
 		{
 			ReplaceRange(new[] { item });
@@ -131,7 +125,6 @@ namespace SignPad.Helpers
 		/// Replaces the range.
 		/// </summary>
 		/// <param name="collection">Collection.</param>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void ReplaceRange(IEnumerable<T> collection)
 		{
 			if(collection == null)

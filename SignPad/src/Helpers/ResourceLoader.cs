@@ -5,13 +5,11 @@ using SignPad.DataAccess;
 using SignPad.Interfaces;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using System.Runtime.CompilerServices;
 
 namespace SignPad.Helpers
 {
 	public static class ResourceLoader
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetSapCorpPair()
 		{
 			string value = null;
@@ -29,7 +27,6 @@ namespace SignPad.Helpers
 			return value;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string LoadEmbeddedResourceString(Assembly assembly, string resourceFileName)
 		{
 			// The resource name must be fully qualified; an unknown name gives a null stream and

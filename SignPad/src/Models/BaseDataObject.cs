@@ -1,7 +1,6 @@
 using System;
 
 using SignPad.Helpers;
-using System.Runtime.CompilerServices;
 
 namespace SignPad.Models
 {
@@ -11,7 +10,6 @@ namespace SignPad.Models
   /// </summary>
   public class BaseDataObject : ObservableObject
   {
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public BaseDataObject()
     {
     }
@@ -21,7 +19,6 @@ namespace SignPad.Models
     public string Id
     {
       get { return id; }
-      [MethodImpl(MethodImplOptions.NoInlining)]
       set { id = value; }
     }
 
@@ -30,7 +27,6 @@ namespace SignPad.Models
     public DateTimeOffset CreatedAt
     {
       get { return createdAt; }
-      [MethodImpl(MethodImplOptions.NoInlining)]
       set { createdAt = value; }
     }
 
@@ -39,7 +35,6 @@ namespace SignPad.Models
     public DateTimeOffset UpdatedAt
     {
       get { return updatedAt; }
-      [MethodImpl(MethodImplOptions.NoInlining)]
       set { updatedAt = value; }
     }
 
@@ -48,7 +43,6 @@ namespace SignPad.Models
     public string AzureVersion
     {
       get { return azureVersion; }
-      [MethodImpl(MethodImplOptions.NoInlining)]
       set { azureVersion = value; }
     }
   }

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 
 using Plugin.Settings;
 using Plugin.Settings.Abstractions;
@@ -18,12 +17,10 @@ namespace SignPad.Services
   /// </summary>
   public class LocalSettings
   {
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public LocalSettings()
     {
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     void Read()
     {
     }

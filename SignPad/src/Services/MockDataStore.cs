@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Runtime.CompilerServices;
 
 using SignPad.Models;
 using SignPad.Interfaces;
@@ -18,7 +17,6 @@ namespace SignPad.Services
       bool isInitialized;
       List<Item> items;
 
-      [MethodImpl(MethodImplOptions.NoInlining)]
       public void Initialize()
       {
         if (isInitialized)
@@ -28,12 +26,10 @@ namespace SignPad.Services
         isInitialized = true;
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)]
       public MockDataStore()
       {
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)]
       public async Task<bool> AddItemAsync(Item item)
       {
         Initialize();
@@ -43,7 +39,6 @@ namespace SignPad.Services
         return await Task.FromResult(true);
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)]
       public async Task<bool> UpdateItemAsync(Item item)
       {
         Initialize();
@@ -57,7 +52,6 @@ namespace SignPad.Services
         return await Task.FromResult(true);
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)]
       public async Task<bool> DeleteItemAsync(Item item)
       {
         Initialize();
@@ -70,7 +64,6 @@ namespace SignPad.Services
         return await Task.FromResult(true);
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)]
       public async Task<Item> GetItemAsync (string id)
       {
         Initialize();
@@ -78,7 +71,6 @@ namespace SignPad.Services
         return await Task.FromResult(items.FirstOrDefault(s => s.Id == id));
       }
     
-      [MethodImpl(MethodImplOptions.NoInlining)]
       public async Task<IEnumerable<Item>> GetItemsAsync (bool forceRefresh = false)
     {
       Initialize();

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 
 namespace SignPad.ViewModels
 {
@@ -10,32 +9,27 @@ namespace SignPad.ViewModels
       public string HostID
       {
         get;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set;
       }
 
       public string LoginID
       {
         get;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set;
       }
 
       public string Password
       {
         get;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set;
       }
 
       public bool KeepLogin
       {
         get;
-        [MethodImpl(MethodImplOptions.NoInlining)]
         set;
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)]
       public SignInParam()
       {
       }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Input;
 
 using Newtonsoft.Json;
@@ -19,7 +18,6 @@ namespace SignPad.ViewModels
     public class SignatureList : SignPad.Helpers.ObservableObject, IEnumerable<SignatureItemViewModel>
     {
         #region Ctor
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public SignatureList(SignatureListViewModel vm)
         {
             _parentViewModel = vm;
@@ -32,48 +30,41 @@ namespace SignPad.ViewModels
         public string DocumentId
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
         public string PdfName
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
         public string PdfUri
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
         public int Status
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
         public string DocumentStatus
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
         public bool IsVisibleDeleteButton
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public IEnumerable<SignatureItemViewModel> Signatures
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
@@ -109,7 +100,6 @@ namespace SignPad.ViewModels
         public ICommand DeleteDocumentCommand
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             private set;
         }
 
@@ -117,7 +107,6 @@ namespace SignPad.ViewModels
 
         #region Logic, eg Event Handling, Callbacks...
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DeleteDocument(SignPad.Interfaces.IFileManager fileManager)
         {
             // The signed PDF is saved before the document is marked as signed, and the local URI's
@@ -126,7 +115,6 @@ namespace SignPad.ViewModels
             DocumentManager.DesignDocumentAsSigned(DocumentId, this.CallBackOfflineDelete);
             return;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static string RemoveQueryStringFromFilename(string PdfUri)
         {
             if (PdfUri.Contains("?"))
@@ -137,7 +125,6 @@ namespace SignPad.ViewModels
             return PdfUri;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private async void CallBackOfflineDelete(string SessionID, string OfflinePdfUri, string status = "0", string Message = "OK")
         {
             _parentViewModel.fileManager.SaveToSignedDir(RemoveQueryStringFromFilename(OfflinePdfUri));
@@ -157,7 +144,6 @@ namespace SignPad.ViewModels
         private SignatureListViewModel _parentViewModel;
 
         // only the sequence of signatures there
-        [MethodImpl(MethodImplOptions.NoInlining)]
         IEnumerator<SignatureItemViewModel> IEnumerable<SignatureItemViewModel>.GetEnumerator()
         {
             // This throws if Signatures was never assigned.
@@ -165,7 +151,6 @@ namespace SignPad.ViewModels
         }
 
         // again for non generics
-        [MethodImpl(MethodImplOptions.NoInlining)]
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
         {
             return Signatures.GetEnumerator();

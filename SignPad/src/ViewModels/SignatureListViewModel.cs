@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Input;
 
 using Xamarin.Forms;
@@ -49,73 +48,61 @@ namespace SignPad.ViewModels
         public SignatureListPage View
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
         public bool IsVisibleSyncListGrid
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
 
         public bool IsVisibleNoItem
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public List<SignatureList> ListOfSignature
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public string MessageTitle
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public string MessageText
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public float MainContentOpacity
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public bool MessagesLayoutVisibility
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public SignatureList ListViewSelectedItem
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public bool IsEnabledListView
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set;
         }
         public ICommand CloseAppCommand
         {
             get;
-            [MethodImpl(MethodImplOptions.NoInlining)]
             private set;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CloseApp()
         {
             base.CloseApp();
@@ -124,12 +111,10 @@ namespace SignPad.ViewModels
 
         #region Constructors / Initialization
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public SignatureListViewModel()
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public SignatureListViewModel(NorsadexMessageModel evveNoParams)
         {
             _evveNoParams = evveNoParams;
@@ -155,7 +140,6 @@ namespace SignPad.ViewModels
 
         #region Syncronization
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void StartSync()
         {
             // This runs Refresh synchronously on the calling thread, so it has the same effect as
@@ -167,7 +151,6 @@ namespace SignPad.ViewModels
         /// Deletes the document on the remote service, then resets the overlay and stops the
         /// loading indicator before any message box is shown.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private async void CallBackOfflineDelete(string SessionID, string OfflinePdfUri, string status = "0", string Message = "OK")
         {
             #region Raise Error Event
@@ -213,7 +196,6 @@ namespace SignPad.ViewModels
 
         #region Private Helper Methods
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void SetStatusForDocumentAndSignatures(DocumentEntry document, int status)
         {
             document.Status = status;
@@ -224,7 +206,6 @@ namespace SignPad.ViewModels
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Refresh(string sessionID = null, string result = null, int status = -1)
         {
             Debug.WriteLine("Refresh started");
@@ -249,7 +230,6 @@ namespace SignPad.ViewModels
 
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadListOfSignature()
         {
             var documents = DocumentManager.GetSigningDocuments();
@@ -290,7 +270,6 @@ namespace SignPad.ViewModels
         }
 
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CloseSelectedSessions()
         {
             // This selects at most the one entry equal to the selected item. A null selection
@@ -301,7 +280,6 @@ namespace SignPad.ViewModels
             CloseOpenSessions(sessions, false);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private async void CancelSelectedSessions()
         {
             var sessions = ListOfSignature.Where(x => x == ListViewSelectedItem).Select(x => x.DocumentId).ToList();

@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Net;
-using System.Runtime.CompilerServices;
 using System.ServiceModel;
 
 namespace WCFService.RegisterSvc
@@ -30,7 +29,6 @@ namespace WCFService.RegisterSvc
 
 		public CookieContainer CookieContainer
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 			}
@@ -38,12 +36,10 @@ namespace WCFService.RegisterSvc
 
 		public event EventHandler<CreateRegisterSessionCompletedEventArgs> CreateRegisterSessionCompleted
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
 				this.createRegisterSessionCompleted += value;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
 				this.createRegisterSessionCompleted -= value;
@@ -52,12 +48,10 @@ namespace WCFService.RegisterSvc
 
 		public event EventHandler<OpenRegisterSessionCompletedEventArgs> OpenRegisterSessionCompleted
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
 				this.openRegisterSessionCompleted += value;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
 				this.openRegisterSessionCompleted -= value;
@@ -66,12 +60,10 @@ namespace WCFService.RegisterSvc
 
 		public event EventHandler<CloseRegisterSessionCompletedEventArgs> CloseRegisterSessionCompleted
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
 				this.closeRegisterSessionCompleted += value;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
 				this.closeRegisterSessionCompleted -= value;
@@ -80,12 +72,10 @@ namespace WCFService.RegisterSvc
 
 		public event EventHandler<PingCompletedEventArgs> PingCompleted
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
 				this.pingCompleted += value;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
 				this.pingCompleted -= value;
@@ -94,12 +84,10 @@ namespace WCFService.RegisterSvc
 
 		public event EventHandler<IsActiveCompletedEventArgs> IsActiveCompleted
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
 				this.isActiveCompleted += value;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
 				this.isActiveCompleted -= value;
@@ -108,12 +96,10 @@ namespace WCFService.RegisterSvc
 
 		public event EventHandler<IsActiveSecureCompletedEventArgs> IsActiveSecureCompleted
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
 				this.isActiveSecureCompleted += value;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
 				this.isActiveSecureCompleted -= value;
@@ -122,12 +108,10 @@ namespace WCFService.RegisterSvc
 
 		public event EventHandler<GetRegisteredConfigurationCompletedEventArgs> GetRegisteredConfigurationCompleted
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
 				this.getRegisteredConfigurationCompleted += value;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
 				this.getRegisteredConfigurationCompleted -= value;
@@ -136,12 +120,10 @@ namespace WCFService.RegisterSvc
 
 		public event EventHandler<UpdateUserInfoCompletedEventArgs> UpdateUserInfoCompleted
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
 				this.updateUserInfoCompleted += value;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
 				this.updateUserInfoCompleted -= value;
@@ -150,12 +132,10 @@ namespace WCFService.RegisterSvc
 
 		public event EventHandler<IsActiveUserCompletedEventArgs> IsActiveUserCompleted
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
 				this.isActiveUserCompleted += value;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
 				this.isActiveUserCompleted -= value;
@@ -164,12 +144,10 @@ namespace WCFService.RegisterSvc
 
 		public event EventHandler<AsyncCompletedEventArgs> OpenCompleted
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
 				this.openCompleted += value;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
 				this.openCompleted -= value;
@@ -178,12 +156,10 @@ namespace WCFService.RegisterSvc
 
 		public event EventHandler<AsyncCompletedEventArgs> CloseCompleted
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			add
 			{
 				this.closeCompleted += value;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			remove
 			{
 				this.closeCompleted -= value;
@@ -392,210 +368,177 @@ namespace WCFService.RegisterSvc
 			return null;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnCreateRegisterSessionCompleted(object state)
 		{
 			InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
 			this.createRegisterSessionCompleted?.Invoke(this, new CreateRegisterSessionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CreateRegisterSessionAsync(CreateRegisterSessionRequest Request)
 		{
 			this.CreateRegisterSessionAsync(Request, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CreateRegisterSessionAsync(CreateRegisterSessionRequest Request, object userState)
 		{
 			base.InvokeAsync(this.OnBeginCreateRegisterSession, new object[] { Request }, this.OnEndCreateRegisterSession, this.OnCreateRegisterSessionCompleted, userState);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnOpenRegisterSessionCompleted(object state)
 		{
 			InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
 			this.openRegisterSessionCompleted?.Invoke(this, new OpenRegisterSessionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void OpenRegisterSessionAsync(OpenRegisterSessionRequest Request)
 		{
 			this.OpenRegisterSessionAsync(Request, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void OpenRegisterSessionAsync(OpenRegisterSessionRequest Request, object userState)
 		{
 			base.InvokeAsync(this.OnBeginOpenRegisterSession, new object[] { Request }, this.OnEndOpenRegisterSession, this.OnOpenRegisterSessionCompleted, userState);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnCloseRegisterSessionCompleted(object state)
 		{
 			InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
 			this.closeRegisterSessionCompleted?.Invoke(this, new CloseRegisterSessionCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CloseRegisterSessionAsync(CloseRegisterSessionRequest Request)
 		{
 			this.CloseRegisterSessionAsync(Request, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CloseRegisterSessionAsync(CloseRegisterSessionRequest Request, object userState)
 		{
 			base.InvokeAsync(this.OnBeginCloseRegisterSession, new object[] { Request }, this.OnEndCloseRegisterSession, this.OnCloseRegisterSessionCompleted, userState);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnPingCompleted(object state)
 		{
 			InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
 			this.pingCompleted?.Invoke(this, new PingCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void PingAsync(string PingData)
 		{
 			this.PingAsync(PingData, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void PingAsync(string PingData, object userState)
 		{
 			base.InvokeAsync(this.OnBeginPing, new object[] { PingData }, this.OnEndPing, this.OnPingCompleted, userState);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnIsActiveCompleted(object state)
 		{
 			InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
 			this.isActiveCompleted?.Invoke(this, new IsActiveCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void IsActiveAsync(string DeviceSerial, string DeviceType, string CheckSessionID, string HostID)
 		{
 			this.IsActiveAsync(DeviceSerial, DeviceType, CheckSessionID, HostID, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void IsActiveAsync(string DeviceSerial, string DeviceType, string CheckSessionID, string HostID, object userState)
 		{
 			base.InvokeAsync(this.OnBeginIsActive, new object[] { DeviceSerial, DeviceType, CheckSessionID, HostID }, this.OnEndIsActive, this.OnIsActiveCompleted, userState);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnIsActiveSecureCompleted(object state)
 		{
 			InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
 			this.isActiveSecureCompleted?.Invoke(this, new IsActiveSecureCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void IsActiveSecureAsync(string DeviceSerial, string DeviceType, string CheckSessionID, string HostID, string CheckSessionIDEncrypted)
 		{
 			this.IsActiveSecureAsync(DeviceSerial, DeviceType, CheckSessionID, HostID, CheckSessionIDEncrypted, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void IsActiveSecureAsync(string DeviceSerial, string DeviceType, string CheckSessionID, string HostID, string CheckSessionIDEncrypted, object userState)
 		{
 			base.InvokeAsync(this.OnBeginIsActiveSecure, new object[] { DeviceSerial, DeviceType, CheckSessionID, HostID, CheckSessionIDEncrypted }, this.OnEndIsActiveSecure, this.OnIsActiveSecureCompleted, userState);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnGetRegisteredConfigurationCompleted(object state)
 		{
 			InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
 			this.getRegisteredConfigurationCompleted?.Invoke(this, new GetRegisteredConfigurationCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void GetRegisteredConfigurationAsync(string RegistrationID)
 		{
 			this.GetRegisteredConfigurationAsync(RegistrationID, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void GetRegisteredConfigurationAsync(string RegistrationID, object userState)
 		{
 			base.InvokeAsync(this.OnBeginGetRegisteredConfiguration, new object[] { RegistrationID }, this.OnEndGetRegisteredConfiguration, this.OnGetRegisteredConfigurationCompleted, userState);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnUpdateUserInfoCompleted(object state)
 		{
 			InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
 			this.updateUserInfoCompleted?.Invoke(this, new UpdateUserInfoCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void UpdateUserInfoAsync(UpdateUserInfoRequest Request)
 		{
 			this.UpdateUserInfoAsync(Request, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void UpdateUserInfoAsync(UpdateUserInfoRequest Request, object userState)
 		{
 			base.InvokeAsync(this.OnBeginUpdateUserInfo, new object[] { Request }, this.OnEndUpdateUserInfo, this.OnUpdateUserInfoCompleted, userState);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnIsActiveUserCompleted(object state)
 		{
 			InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
 			this.isActiveUserCompleted?.Invoke(this, new IsActiveUserCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void IsActiveUserAsync(HostInfo Host, string UserExternalHostID, string CheckSessionID)
 		{
 			this.IsActiveUserAsync(Host, UserExternalHostID, CheckSessionID, null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void IsActiveUserAsync(HostInfo Host, string UserExternalHostID, string CheckSessionID, object userState)
 		{
 			base.InvokeAsync(this.OnBeginIsActiveUser, new object[] { Host, UserExternalHostID, CheckSessionID }, this.OnEndIsActiveUser, this.OnIsActiveUserCompleted, userState);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnOpenCompleted(object state)
 		{
 			InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
 			this.openCompleted?.Invoke(this, new AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void OpenAsync()
 		{
 			this.OpenAsync(null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void OpenAsync(object userState)
 		{
 			base.InvokeAsync(this.OnBeginOpen, null, this.OnEndOpen, this.OnOpenCompleted, userState);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnCloseCompleted(object state)
 		{
 			InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
 			this.closeCompleted?.Invoke(this, new AsyncCompletedEventArgs(e.Error, e.Cancelled, e.UserState));
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CloseAsync()
 		{
 			this.CloseAsync(null);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void CloseAsync(object userState)
 		{
 			base.InvokeAsync(this.OnBeginClose, null, this.OnEndClose, this.OnCloseCompleted, userState);
