@@ -22,7 +22,7 @@ namespace SignPad.Tests
         [Fact]
         public void DocumentsAreAddedUpdatedListedOldestFirstAndDeleted()
         {
-            Assert.False(store.IsDocumentAvaialble);
+            Assert.False(store.IsDocumentAvailable);
             foreach (var (id, day) in new[] { ("b", 2), ("a", 3), ("c", 1), ("d", 4) })
                 store.AddDocument(new DocumentEntry { id = id, EntryDatetime = new DateTime(2024, 1, day) });
             store.UpdateDocument(new DocumentEntry { id = "a", DocumentName = "contract", EntryDatetime = new DateTime(2024, 1, 3) });
@@ -34,7 +34,7 @@ namespace SignPad.Tests
             Assert.Equal(new[] { "a", "d" }, store.GetDocuments.Select(d => d.id));
 
             store.DeleteAllDocument();
-            Assert.False(store.IsDocumentAvaialble);
+            Assert.False(store.IsDocumentAvailable);
         }
 
         [Fact]

@@ -88,7 +88,7 @@ namespace SignPad.DataAccess
         }
 
         // Method to check if there are documents
-        public bool IsDocumentAvaialble
+        public bool IsDocumentAvailable
         {
             // Returns false when the collection is empty.
             get { return Documents.FindAll().Any(); }

@@ -12,7 +12,7 @@ namespace SignPad.Helpers
     public static class GlobalResources
     {
         public const string LatoRegular = "Lato-Regular";
-        public static readonly Color TopTexttColor = Color.Black;
+        public static readonly Color TopTextColor = Color.Black;
         public static readonly ImageSource UserImg = "user.png";
         public static readonly ImageSource OrgImg = "organization.png";
         public const string noopenrequests = "There are no open signature requests.";

@@ -21,7 +21,7 @@ namespace SignPad.Util
         /// <summary>
         /// The email of the connector when the signature pad last gave a result offline.
         /// </summary>
-        public static string _ { get; set; }
+        public static string ConnectorEmail { get; set; }
     }
 
     public static class DeviceServices

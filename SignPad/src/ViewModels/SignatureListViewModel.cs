@@ -266,7 +266,7 @@ namespace SignPad.ViewModels
             this.IsVisibleSyncListGrid = false;
             this.IsVisibleNoItem = ListOfSignature.Count == 0;
             if (View != null)
-                View.SigantureListSource = ListOfSignature;
+                View.SignatureListSource = ListOfSignature;
         }
 
 

@@ -170,7 +170,7 @@ namespace SignPad.Views
             // Time is UTC but formatted with the current culture, so the shown text depends on
             // device locale.
             PartiePlaceholderSignDateLabel.Text = Convert.ToString(DateTime.UtcNow, global::System.Globalization.CultureInfo.CurrentCulture);
-            AppConfigKey._ = ResultHandler.Instance.Connector.Email;
+            AppConfigKey.ConnectorEmail = ResultHandler.Instance.Connector.Email;
             PartiePlaceholderSignatoryNameLabel.Text = UserId.Text;
             HandleNextSign();
         }
@@ -228,14 +228,14 @@ namespace SignPad.Views
         }
 
         private void DocumentAccept() {
-            var contract = ResultHandler.Instance.Connector;
+            var connector = ResultHandler.Instance.Connector;
 
             // sets first time signature in prefs
             ResultHandler.Instance.IsFirstTimeConnectorSignature = true;
 
             // An empty signature image sends the literal "notnullBase64" in place of encoded
             // points, so the signature element is never empty.
-            var base64Only = !PartiePlaceholderSignImage.Source.IsEmpty()? contract.SaveSignature(SignaturePad.Points) : "notnullBase64";
+            var base64Only = !PartiePlaceholderSignImage.Source.IsEmpty()? connector.SaveSignature(SignaturePad.Points) : "notnullBase64";
 
             // A non-empty GeneralMessage blocks every later online approve; it is only ever set
             // here from server errors and is not cleared in this page.
@@ -246,7 +246,7 @@ namespace SignPad.Views
                 // holds "True" or "False".
                 var message = @"<sign_approve><accepted>{0}</accepted><signature>{1}</signature></sign_approve>";
                 var formatted = string.Format(message, acceptConditions, base64Only);
-                var response = contract.SignApprove(formatted);
+                var response = connector.SignApprove(formatted);
 
                 if (response.HasErrors())
                 {
@@ -409,7 +409,7 @@ namespace SignPad.Views
         {
             var resultHandler = ResultHandler.Instance;
             var connector = resultHandler.Connector;
-            var contract = connector.SignState;
+            var signState = connector.SignState;
 
             if (IsOffline)
             {
@@ -418,7 +418,7 @@ namespace SignPad.Views
                 // not be null here.
                 LblSignedResult.Text = LanguageUtils.GetString("msgPartiallySignStateSignedBy")+" "+OfflineDocument.SignatoryName;
             } else {
-                if (contract == null)
+                if (signState == null)
                 {
                     SignedLayout.BackgroundColor = Color.FromHex("#FF80AB");
                     LblSignedResult.Text = LanguageUtils.GetString("msgPartiallySignStateSignedBy");
@@ -426,7 +426,7 @@ namespace SignPad.Views
                 else
                 {
                     SignedLayout.BackgroundColor = Color.FromHex("#79C1F7");
-                    LblSignedResult.Text = LanguageUtils.GetString(contract);
+                    LblSignedResult.Text = LanguageUtils.GetString(signState);
                 }
             }           
         }
@@ -501,7 +501,7 @@ namespace SignPad.Views
         {
             var resultHandler = ResultHandler.Instance;
             var connector = resultHandler.Connector;
-            var contract = connector.SignState;
+            var signState = connector.SignState;
 
             if (IsOffline)
             {
@@ -513,7 +513,7 @@ namespace SignPad.Views
                 LblSignedResult.Text = offlineSignedByText;
             } else
             {
-                if (contract == null)
+                if (signState == null)
                 {
                     var isOfflineSign = resultHandler.IsOfflineSign;
 
@@ -532,7 +532,7 @@ namespace SignPad.Views
                 else
                 {
                     SignedLayout.BackgroundColor = Color.FromHex("#79C1F7");
-                    LblSignedResult.Text = LanguageUtils.GetString(contract);
+                    LblSignedResult.Text = LanguageUtils.GetString(signState);
                 }
             }            
         }
@@ -541,7 +541,7 @@ namespace SignPad.Views
         {
             var resultHandler = ResultHandler.Instance;
             var connector = resultHandler.Connector;
-            var contract = connector.SignState;
+            var signState = connector.SignState;
 
             if (IsOffline)
             {
@@ -558,7 +558,7 @@ namespace SignPad.Views
                 }
             } else
             {
-                if (contract == null)
+                if (signState == null)
                 {
                     SignedLayout.BackgroundColor = Color.FromHex("#82D58A");
                     LblSignedResult.Text = LanguageUtils.GetString("notFoundSignatureState");
@@ -568,7 +568,7 @@ namespace SignPad.Views
                     SignedLayout.BackgroundColor = Color.FromHex("#82D58A");
                     // The connector's SignState is shown as is after the denied text, not looked
                     // up as a language key as in the signed state.
-                    LblSignedResult.Text = LanguageUtils.GetString("offerStateSignedDenied") + " " + contract;
+                    LblSignedResult.Text = LanguageUtils.GetString("offerStateSignedDenied") + " " + signState;
                 }
             }            
         }

@@ -9,7 +9,7 @@ namespace SignPad.Views
 	[XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class SignatureListPage : ContentPage
 	{
-		public List<SignatureList> SigantureListSource
+		public List<SignatureList> SignatureListSource
 		{
 			set {
                 ListStack.Children.Clear();
@@ -31,7 +31,7 @@ namespace SignPad.Views
 			Title = vm.Title;
 			vm.View = this;
 			BindingContext = vm;
-			SigantureListSource = vm.ListOfSignature;
+			SignatureListSource = vm.ListOfSignature;
             
 		}
     }

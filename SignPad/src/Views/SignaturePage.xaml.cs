@@ -31,10 +31,10 @@ namespace SignPad.Views
             recentSignature.SelectedItem = null;
             this.signatory.Text = signatory;
             this.signatory.IsVisible = recentSignature.IsVisible = !App.USIGN;
-            popup.IsVisible = popup2.IsVisible = popul3.IsVisible = !isDigital;
-            popul3.IsVisible = App.USIGN && isDigital;
+            popup.IsVisible = popup2.IsVisible = popup3.IsVisible = !isDigital;
+            popup3.IsVisible = App.USIGN && isDigital;
             messageLabel.Text = App.USIGN ? "Enter signature" : "Draw your signature";
-            AceptCheckLabel.Text = AcceptMessageDevice;
+            AcceptCheckLabel.Text = AcceptMessageDevice;
             creditCountLabel.IsVisible = message1.IsVisible
                 = message2.IsVisible = message3.IsVisible = signPad.IsVisible = !isDigital;
             devicePin.IsVisible = App.USIGN && !App.paynfc;
@@ -70,7 +70,7 @@ namespace SignPad.Views
             SettingsService.SignaturePath = signPad.SignaturePath = (string)recentSignature.SelectedItem;
             popup.IsVisible = false;
             popup2.IsVisible = true;
-            popul3.IsVisible = false;
+            popup3.IsVisible = false;
         }
 
         void Handle_CancelSignatureClicked(object sender, EventArgs e)
@@ -79,7 +79,7 @@ namespace SignPad.Views
             SettingsService.SignaturePath = signPad.SignaturePath = null;
             popup.IsVisible = false;
             popup2.IsVisible = true;
-            popul3.IsVisible = false;
+            popup3.IsVisible = false;
         }
 
         void Handle_AcceptSignatureClicked(object sender, EventArgs e)
@@ -107,7 +107,7 @@ namespace SignPad.Views
             recentSignature.Items.Clear();
             popup.IsVisible = false;
             popup2.IsVisible = true;
-            popul3.IsVisible = false;
+            popup3.IsVisible = false;
             if (CrossSettings.IsSupported)
             {
                 try
@@ -165,7 +165,7 @@ namespace SignPad.Views
             signPad.Clear();
             popup.IsVisible = false;
             popup2.IsVisible = true;
-            popul3.IsVisible = false;
+            popup3.IsVisible = false;
             devicePin.Text = "";
             base.OnDisappearing();
         }

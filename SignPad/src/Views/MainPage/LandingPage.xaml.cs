@@ -26,7 +26,7 @@ namespace SignPad.Views.MainPage
         ObservableCollection<SignatureDocument> resultSignatureDocuments = new ObservableCollection<SignatureDocument>();
         public string LoggedInHostName
         {
-            set => layout1.Children.Add(new Label
+            set => hostNameLayout.Children.Add(new Label
             {
                 Text = value,
                 FontSize = 15,
@@ -35,7 +35,7 @@ namespace SignPad.Views.MainPage
                 VerticalTextAlignment = TextAlignment.Center,
                 HorizontalTextAlignment = TextAlignment.Start,
                 VerticalOptions = LayoutOptions.Center,
-                TextColor = GlobalResources.TopTexttColor,
+                TextColor = GlobalResources.TopTextColor,
             });
         }
 
@@ -70,7 +70,7 @@ namespace SignPad.Views.MainPage
             // bottom layout.
             if (App.LoginToken == string.Empty || App.LoginToken == null || App.LoggedInHost == null || App.LoggedInHost==string.Empty)
             {
-                layout1.Children.Clear();
+                hostNameLayout.Children.Clear();
                 loginstack.IsVisible = true;
                 exitbtn.IsVisible = false;
                 exitbtn.IsEnabled = false;
@@ -342,7 +342,7 @@ namespace SignPad.Views.MainPage
             InitLandingpage(isURL ? App.NorsadexMessage?.Link : null);
             if (App.IsLogged())
             {
-                layout1.Children.Clear();
+                hostNameLayout.Children.Clear();
                 LoggedInHostName = App.LoggedInHostName;
             }
             linkInfo.IsVisible = isURL && App.NorsadexMessage != null;
