@@ -155,8 +155,6 @@ namespace SignPad
 
             Config = OfflineDb.GetConfiguration();
             MainPage = new NavigationPage(new Views.MainPage.LandingPage());
-
-            return;
         }
 
 
@@ -175,8 +173,6 @@ namespace SignPad
                     Debug.WriteLine("Last flle change checked : " + DateTime.Now.ToLongTimeString());
                 }
             }
-
-            return;
         }
 
         /// <summary>
@@ -218,12 +214,11 @@ namespace SignPad
         {
             if (!InProgress)
             {
-                string opencall = url;
                 // Logging failures are swallowed so a broken log cannot stop the link from
                 // opening.
                 try
                 {
-                    App.Repository.logMessage("OpenUrl: " + opencall);
+                    App.Repository.logMessage("OpenUrl: " + url);
                 }
                 catch (System.Exception)
                 {

@@ -124,16 +124,14 @@ namespace SignPad.DataAccess
             else throw new Exception("PDF_DOCUMENT_IS_NULL_EXCEPTION");
 
             SignSvcAsync svc = new SignSvcAsync();
-            CreateSessionResponse Response = await svc.CreateSessionAsync( Request);
-            return Response;
+            return await svc.CreateSessionAsync( Request);
         }
 
         public async Task OpenRegisterSession(NorsadexMessageModel evveNoParams)
         {
 
             RegisterSvcAsync svc = new RegisterSvcAsync();
-            OpenRegisterSessionResponse Response = null;
-            Response = await svc.OpenRegisterSessionAsync( "s13b");
+            await svc.OpenRegisterSessionAsync( "s13b");
         }
         public async Task<bool> CreateRegisterSession(NorsadexMessageModel evveNoParams)
         {
@@ -230,9 +228,7 @@ namespace SignPad.DataAccess
 
             }
             SignSvcAsync svc = new SignSvcAsync();
-            CloseSessionResponse Response = await svc.CloseSessionAsync( Request);
-
-            return Response;
+            return await svc.CloseSessionAsync( Request);
         }
 
 

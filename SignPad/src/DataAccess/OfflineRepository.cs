@@ -107,25 +107,21 @@ namespace SignPad.DataAccess
 
         internal void DeleteSignatureFromDocument(string documentId, string signatureId)
         {
-            var iddoc = documentId;
-            var dossierId = signatureId;
             // Looks the document up by _id; SingleOrDefault gives null when none is found.
-            var document = Documents.Find(Query.EQ("_id", iddoc)).SingleOrDefault();
+            var document = Documents.Find(Query.EQ("_id", documentId)).SingleOrDefault();
             if (document != null)
             {
                 if (document.DossierT != null)
                 {
                     // SingleOrDefault throws if more than one dossier shares the id.
-                    DossierTDTO dossier = document.DossierT.Where(x => x.DossierId == dossierId).SingleOrDefault();
+                    DossierTDTO dossier = document.DossierT.Where(x => x.DossierId == signatureId).SingleOrDefault();
                     if (dossier != null)
                     {
-                        var dossierSave = document.DossierT;
                         // RemoveAll drops every dossier with this id from the list before it is
                         // saved back.
-                        dossierSave.RemoveAll(x => x.DossierId == dossierId);
-                        document.DossierT = dossierSave;
+                        document.DossierT.RemoveAll(x => x.DossierId == signatureId);
                         // Writes the changed document back to the same "Documents" collection.
-                        var result = LiteDB.GetCollection<DocumentEntry>("Documents").Update(document);
+                        Documents.Update(document);
                     }
                 }
             }

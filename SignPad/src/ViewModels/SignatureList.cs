@@ -113,7 +113,6 @@ namespace SignPad.ViewModels
             // query string is stripped first.
             _parentViewModel.fileManager.SaveToSignedDir(RemoveQueryStringFromFilename(PdfUri));
             DocumentManager.DesignDocumentAsSigned(DocumentId, this.CallBackOfflineDelete);
-            return;
         }
         static string RemoveQueryStringFromFilename(string PdfUri)
         {
@@ -135,8 +134,6 @@ namespace SignPad.ViewModels
             _parentViewModel.MessagesLayoutVisibility = false;
             _parentViewModel.MainContentOpacity = 1;
             _parentViewModel.SetLoadingIndicator(false);
-
-            return;
         }
 
         #endregion

@@ -180,7 +180,7 @@ namespace SignPad.Views
                 DenyButton.IsVisible = IsOffline;
 
             StatusMessageDenyCenteredImage.IsVisible = IsOffline;
-            StatusMessageDenyCenteredImage.Source = StatusMessageDenyCenteredImage.Source = DependencyService.Get<IResourceService>().ResourceToImageSource("noSignalIcon.png");
+            StatusMessageDenyCenteredImage.Source = DependencyService.Get<IResourceService>().ResourceToImageSource("noSignalIcon.png");
 
             // Each call to Load adds a new recognizer. If Load runs twice on the same page, one
             // tap fires the handler twice.

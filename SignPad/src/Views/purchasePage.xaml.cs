@@ -25,14 +25,14 @@ namespace SignPad.Views
             }
         }
 
-        public StackOrientation Orientation { set => stackL.Orientation = (StackOrientation)value; }
+        public StackOrientation Orientation { set => stackL.Orientation = value; }
             int count = 0;
         public purchasePage(bool _isURL, bool Horizontal = true)
 		{
 			InitializeComponent();
 
             foreach (var i in Xamarin.Essentials.DeviceDisplay.MainDisplayInfo.Rotation == DisplayRotation.Rotation90 ? Horizontal ? new double[] { 150, 210 } : new double[] { 200, 400 } : Horizontal ? new double[] { 150, 300 } : new double[] { 200, 300 } )
-                stackL.Children.Add(new purchasePageContent(_isURL, ((int)i) * 1.2 + 15,i));
+                stackL.Children.Add(new purchasePageContent(_isURL, i * 1.2 + 15,i));
             purchasePage_LayoutChanged(null, null);
         }
 
