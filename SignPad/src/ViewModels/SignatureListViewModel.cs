@@ -142,9 +142,7 @@ namespace SignPad.ViewModels
 
         public void StartSync()
         {
-            // This runs Refresh synchronously on the calling thread, so it has the same effect as
-            // calling Refresh with no arguments.
-            new System.Action(() => { Refresh(); }).Invoke();
+            Refresh();
         }
 
         /// <summary>
@@ -201,8 +199,7 @@ namespace SignPad.ViewModels
             document.Status = status;
             foreach (var signature in document.Signatures)
             {
-                var status2 = status == AppConstants.StatusCodeFinished ? AppConstants.SignatureStatusCodeFinished : AppConstants.SignatureStatusCodeCanceled;
-                signature.Status = status2;
+                signature.Status = status == AppConstants.StatusCodeFinished ? AppConstants.SignatureStatusCodeFinished : AppConstants.SignatureStatusCodeCanceled;
             }
         }
 
@@ -218,9 +215,9 @@ namespace SignPad.ViewModels
 
             LoadListOfSignature();
 
-            // A list with no entries, or only entries of status 3, also shows the empty-state
+            // A list with no entries, or only canceled entries, also shows the empty-state
             // view. LoadListOfSignature alone sets it only when the list is empty.
-            if (!ListOfSignature.Any(x => x.Status != 3))
+            if (!ListOfSignature.Any(x => x.Status != AppConstants.StatusCodeCanceled))
             {
                 IsVisibleNoItem = true;
             }

@@ -144,7 +144,7 @@ namespace SignPad.Views.MainPage
                 {
                     MenuItem lsItem = new MenuItem();
                     lsItem.Text = listItem.Name;
-                    lsItem.IconImageSource = "user.png";
+                    lsItem.IconImageSource = GlobalResources.UserImg;
                     alllist.Add(lsItem);
                 }
             }
@@ -222,7 +222,6 @@ namespace SignPad.Views.MainPage
             else
             {
                 StackLayout_DocumentToSign_Empty.Padding = new Thickness(5, 0);
-                StackLayout_DocumentToSign_Empty.Padding = new Thickness(5, 0);
                 emptyview(false);
 
                 if (App.openSignatureDocuments.Count > 0)
@@ -246,8 +245,7 @@ namespace SignPad.Views.MainPage
                             {
                                 openpurchasebutton.IsVisible = true;
                             }
-                            var basketAmountInfo = App.BasketAmount < 1 ? GlobalResources.noopenrequests : GlobalResources.demopackagehasbasket;
-                            lbl_hasnorequests.Text = basketAmountInfo;
+                            lbl_hasnorequests.Text = App.BasketAmount < 1 ? GlobalResources.noopenrequests : GlobalResources.demopackagehasbasket;
                             break;
                         case SignPackages.Sign:
                             openpurchasebutton.IsVisible = true;
