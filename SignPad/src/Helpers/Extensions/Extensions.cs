@@ -9,7 +9,7 @@ using Xamarin.Forms.Internals;
 namespace SignPad.Helpers.Extensions
 {
 	/// <summary>
-	/// Holds no extension methods yet.
+	/// Extension methods of the models.
 	/// </summary>
 	public static class Extensions
 	{
